@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace selvoTra.OnCall.Client
+{
+    public class FormSettingsData
+    {
+        public Point Location { get; set; }
+        public Size FormSize { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+
+namespace selvoTra.OnCall.Client.Configurator.Properties
+{
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.9.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get
+            {
+                return Settings.defaultInstance;
+            }
+        }
+    }
+}
