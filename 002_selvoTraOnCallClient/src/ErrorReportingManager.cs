@@ -1,5 +1,6 @@
 using selvoTra.Data.Shared;
 using selvoTra.Shared;
+using selvoTra.Shared.Internal;
 using selvoTra.Shared.Adapter.OnCallProxy;
 using System;
 using System.Security.Principal;

@@ -1,6 +1,8 @@
 using System;
 
+using Newtonsoft.Json;
 using selvoTra.Shared.Communication.Interfaces;
+using selvoTra.Shared.TransferObjects;
 
 namespace selvoTra.Shared.Communication
 {
@@ -30,11 +32,13 @@ namespace selvoTra.Shared.Communication
             get; set;
         }
 
+        [JsonConverter(typeof(ConcreteTypeConverter<AddressData>))]
         public IAddress CallFrom
         {
             get; set;
         }
 
+        [JsonConverter(typeof(ConcreteTypeConverter<AddressData>))]
         public IAddress CallTo
         {
             get; set;

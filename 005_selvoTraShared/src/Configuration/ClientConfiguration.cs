@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using Newtonsoft.Json;
+using selvoTra.Data.Shared;
 using selvoTra.Shared.Communication;
 using selvoTra.Shared.Communication.Interfaces;
 using selvoTra.Shared.Configuration.Interfaces;

@@ -7,6 +7,7 @@ using System.Reflection;
 using log4net;
 using log4net.Config;
 using Newtonsoft.Json;
+using selvoTra.Data.Shared;
 
 using selvoTra.Shared.Adapter;
 using selvoTra.Shared.Communication;

@@ -50,7 +50,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
             // string.
             DataServiceMessage request = new DataServiceMessage()
             {
-                MessageType = DataServiceMessageTypes.LICENSECHECK_REQUEST,
+                MessageType = DataServiceMessageTypes.LicenseCheckRequest,
                 Version = ClientVersionInfo ?? string.Empty,
                 Data = JsonConvert.SerializeObject(new LicenseCheckRequestData()
                 {
@@ -67,7 +67,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
                 DataServiceMessage response = new JsonServiceClient(string.IsNullOrEmpty(DataServiceURL) ? PROXYADDRESS : DataServiceURL)
                     .Post<DataServiceMessage>(request);
 
-                if (response.MessageType == DataServiceMessageTypes.LICENSECHECK_RESPONSE)
+                if (response.MessageType == DataServiceMessageTypes.LicenseCheckResponse)
                 {
                     // A null Data value deserializes to null, and the switch then throws into the
                     // ERROR branch.
@@ -75,17 +75,17 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
 
                     switch (licenseResult.CheckState)
                     {
-                        case LicenseCheckStates.SUCCESS:
+                        case LicenseCheckStates.Ok:
                             result = VerifyResultStatus.VERIFIED;
                             break;
-                        case LicenseCheckStates.BLOCKED:
+                        case LicenseCheckStates.Blocked:
                             result = VerifyResultStatus.BLOCKED;
                             break;
-                        case LicenseCheckStates.LICENSEMISMATCH:
+                        case LicenseCheckStates.WrongLicense:
                             result = VerifyResultStatus.INVALID;
                             break;
-                        case LicenseCheckStates.NOINFORMATION:
-                        case LicenseCheckStates.ERROR:
+                        case LicenseCheckStates.Unknown:
+                        case LicenseCheckStates.Failed:
                             result = VerifyResultStatus.FAILED;
                             break;
                     }
@@ -130,7 +130,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
                 {
                     return new ProxyDataResponse()
                     {
-                        Status = RequestResultStatus.ERROR
+                        Status = RequestResultStatus.RequestFailed
                     };
                 }
             }
@@ -138,7 +138,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
             {
                 return new ProxyDataResponse()
                 {
-                    Status = RequestResultStatus.ERROR
+                    Status = RequestResultStatus.RequestFailed
                 };
             }
         }
@@ -166,7 +166,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
                 {
                     ClientErrorResponse dataResponse = JsonConvert.DeserializeObject<ClientErrorResponse>(response.Data);
 
-                    return dataResponse?.Status == RequestResultStatus.OK;
+                    return dataResponse?.Status == RequestResultStatus.Success;
                 }
 
                 return false;

@@ -8,8 +8,8 @@ namespace selvoTra.Shared.Communication.Interfaces
     /// </summary>
     public interface ICommunicationChannel
     {
-        event EventHandler<ICallEventArgs> OnIncomingCall;
-        event EventHandler<ICallEventArgs> OnCallUpdated;
+        event EventHandler<ICallStatusData> OnIncomingCall;
+        event EventHandler<ICallStatusData> OnCallUpdated;
 
         event EventHandler<IChannelInfoData> OnChannelStateChanged;
 

@@ -1,3 +1,5 @@
+using selvoTra.Shared.Internal;
+
 namespace selvoTra.Shared.DataObjects.OnCall
 {
     /// <summary>

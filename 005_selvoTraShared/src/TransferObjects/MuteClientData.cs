@@ -1,0 +1,7 @@
+namespace selvoTra.Shared.TransferObjects
+{
+    public class MuteClientData
+    {
+        public string PhoneNumber { get; set; }
+    }
+}
