@@ -191,8 +191,8 @@ namespace selvoTra.OnCall.Adapter.Communication
         public void OpenChannels()
         {
             // Nur einmal die TapiApp initialisieren, wenn auch TapiChannels in der Liste stehen
-            var tapiCounter = _commChannels.Where((l) => { return l.ChannelType.Equals(CommunicationChannelTypeEnum.SerialTapi); });
-            // TapiApp is initialized only for SerialTapi channels, and before any channel opens,
+            var tapiCounter = _commChannels.Where((l) => { return l.ChannelType.Equals(CommunicationChannelTypeEnum.TAPI); });
+            // TapiApp is initialized only for TAPI channels, and before any channel opens,
             // because those channels depend on it.
             if (tapiCounter?.Count() > 0)
             {

@@ -67,10 +67,10 @@ namespace selvoTra.OnCall.Adapter.Communication
             // A null ProcessCode becomes an empty string, so callers may compare it without a null
             // check.
             ProcessCode = configuration.ProcessCode ?? string.Empty;
-            // Credentials and Network are kept only for IPTapi channels. For every other type they
+            // Credentials and Network are kept only for VOIP channels. For every other type they
             // are null, whatever the configuration holds.
-            Credentials = (channelType == CommunicationChannelTypeEnum.IPTapi) ? configuration.Credentials : null;
-            Network = (channelType == CommunicationChannelTypeEnum.IPTapi) ? configuration.Network : null;
+            Credentials = (channelType == CommunicationChannelTypeEnum.VOIP) ? configuration.Credentials : null;
+            Network = (channelType == CommunicationChannelTypeEnum.VOIP) ? configuration.Network : null;
             ChannelStatus = ChannelStatusEnum.Closed;
         }
         #endregion
@@ -123,7 +123,7 @@ namespace selvoTra.OnCall.Adapter.Communication
                     // PermanentID as the stable key.
                     result.Add(new TapiCommunicationChannel(new CommunicationChannelConfiguration
                     {
-                        ChannelType = CommunicationChannelTypeEnum.SerialTapi,
+                        ChannelType = CommunicationChannelTypeEnum.TAPI,
                         Name = line.Name,
                         Title = line.Name,
                         Extension = line.PermanentID.ToString(),

@@ -77,7 +77,7 @@ namespace selvoTra.OnCall.Adapter.Communication
 
             // Rules are applied in ascending Priority, and each later rule tests the value the
             // earlier rules left. With the defaults, "0049..." matches "00" and becomes
-            // "+<cc>49...". The "0" rule then no longer matches, because the value now starts with
+            // "+49...". The "0" rule then no longer matches, because the value now starts with
             // "+".
             var rules = configuration.HarmonizeRules.OrderBy(e => e.Priority);
             foreach (HNRule rule in rules)
@@ -189,7 +189,7 @@ namespace selvoTra.OnCall.Adapter.Communication
                 {
                     Priority = 3,
                     Code = "00",
-                    Command = "+{Param.PhoneCountryCode}"
+                    Command = "+"
                 },
                 new PhoneHarmonizeRule
                 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using selvoTra.Shared.Communication;
 using selvoTra.Shared.Communication.Interfaces;
-using selvoTra.Shared.Debugging;
 
 namespace selvoTra.OnCall.Adapter.Communication.Interfaces
 {

@@ -11,6 +11,10 @@ namespace selvoTra.Shared.Communication
         CONNECTED = 120,
         DISCONNECTED = 130,
 
+        OutgoingFinished = 140,
+        OutgoingAbandoned = 141,
+        OutgoingFailed = 142,
+
         MISSED = 190
     }
 }
