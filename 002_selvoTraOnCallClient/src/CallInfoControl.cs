@@ -1,6 +1,5 @@
 using log4net;
 using selvoTra.OnCall.Adapter.Communication;
-using selvoTra.OnCall.Client.Controls;
 using selvoTra.Shared.Communication;
 using selvoTra.Shared.Configuration.Interfaces;
 using selvoTra.Shared.DataObjects.OnCall;
@@ -185,7 +184,7 @@ namespace selvoTra.OnCall.Client
             }
             else /* Caller is known */
             {
-                lbCustomerName.Text = CustomerDetails.Type.Equals(CustomerType.Private)
+                lbCustomerName.Text = CustomerDetails.Type.Equals(CustomerType.Person)
                     ? CustomerDetails.Title + " " + CustomerDetails.FirstName + " " + CustomerDetails.LastName
                     : "Firma " + CustomerDetails.CompanyName;
 
@@ -293,7 +292,7 @@ namespace selvoTra.OnCall.Client
         private void MuteButton_Click(object sender, EventArgs e)
         {
             // The reaction is set before the events fire, so their handlers can read it.
-            CallHandlingReaction = CallHandlingResponseTypes.Mute;
+            CallHandlingReaction = CallHandlingResponseTypes.MuteClient;
 
             Mute?.Invoke(this, new MuteEventArgs(new MuteClientData { PhoneNumber = CallBaseInfo.CallFrom.Harmonized }));
             TimesUp?.Invoke(this);            
@@ -331,14 +330,14 @@ namespace selvoTra.OnCall.Client
             // leaves the timer as it was.
             switch (_callStatus)
             {
-                case CallStatusTypeEnum.Connected:
+                case CallStatusTypeEnum.CONNECTED:
                     BackColor = Configuration?.Layout?.BackColorOnConnected ?? ColorTranslator.FromHtml("#CCCCCC");                    
                     lbStatusColor.BackColor = Color.Green;
                     picCallState.Image = imgListCallState.Images["CallConnected"];
                     lbHead.Text = Properties.Resources.TEXT_CALLSTATUS_CONNECTED;
                     break;
 
-                case CallStatusTypeEnum.Disconnected:
+                case CallStatusTypeEnum.DISCONNECTED:
                     BackColor = Configuration?.Layout?.BackColorOnDisconnected ?? ColorTranslator.FromHtml("#CCCCCC");
                     lbStatusColor.BackColor = SystemColors.Control;
                     picCallState.Image = imgListCallState.Images["CallDisconnected"];
@@ -346,7 +345,7 @@ namespace selvoTra.OnCall.Client
                     MuteButton.Hide();
                     break;
 
-                case CallStatusTypeEnum.Incoming:
+                case CallStatusTypeEnum.RINGING:
                     BackColor = Configuration?.Layout?.BackColor ?? ColorTranslator.FromHtml("#FFE5CC");
                     lbStatusColor.BackColor = Color.Orange;
                     picCallState.Image = imgListCallState.Images["CallIncoming"];
@@ -354,7 +353,7 @@ namespace selvoTra.OnCall.Client
                     MuteButton.Show();
                     break;
 
-                case CallStatusTypeEnum.Missing:
+                case CallStatusTypeEnum.MISSED:
                     BackColor = Configuration?.Layout?.BackColorOnMissing ?? ColorTranslator.FromHtml("#CCCCCC");
                     lbStatusColor.BackColor = SystemColors.Control;
                     picCallState.Image = imgListCallState.Images["CallMissed"];
@@ -381,17 +380,17 @@ namespace selvoTra.OnCall.Client
             switch (_callStatus)
             {
 
-                case CallStatusTypeEnum.Incoming:
+                case CallStatusTypeEnum.RINGING:
                     SetTimer(Convert.ToInt32(Configuration?.Timeouts?.TimeOut ?? 45));
                     break;
 
                 // Connected and Disconnected share the same timeout, 10 seconds by default.
-                case CallStatusTypeEnum.Connected:
-                case CallStatusTypeEnum.Disconnected:
+                case CallStatusTypeEnum.CONNECTED:
+                case CallStatusTypeEnum.DISCONNECTED:
                     SetTimer(Configuration?.Timeouts?.TimeOutOnConnected ?? 10);
                     break;
 
-                case CallStatusTypeEnum.Missing:
+                case CallStatusTypeEnum.MISSED:
                     SetTimer(Configuration?.Timeouts?.TimeOutOnMissing ?? 10);
                     break;
             }

@@ -241,7 +241,7 @@ namespace selvoTra.OnCall.Client
                 {
                     #region IncomingCall
 
-                    case MessageTypes.SERVER_INCOMINGCALL:
+                    case MessageTypes.IncomingCallRequest:
 
                         if (IgnoredServerEvents.Elements.Contains(ListenerEventEnums.SERVER_INCOMINGCALL))
                         {
@@ -249,8 +249,8 @@ namespace selvoTra.OnCall.Client
                             returnMessage = new MessageObject()
                             {
                                 ID = Guid.NewGuid(),
-                                MessageType = MessageTypes.CLIENT_INCOMINGCALLRESPONSE,
-                                Data = JsonConvert.SerializeObject(CallHandlingResponseTypes.CLIENT_IGNORED, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
+                                MessageType = MessageTypes.IncomingCallResponse,
+                                Data = JsonConvert.SerializeObject(CallHandlingResponseTypes.MessageIgnored, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
                             };
                         }
                         else
@@ -262,7 +262,7 @@ namespace selvoTra.OnCall.Client
                             returnMessage = new MessageObject()
                             {
                                 ID = Guid.NewGuid(),
-                                MessageType = MessageTypes.CLIENT_INCOMINGCALLRESPONSE,
+                                MessageType = MessageTypes.IncomingCallResponse,
                                 Data = JsonConvert.SerializeObject(responseState, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
                             };
                             _logger?.Info("ProcessContent > IncomingCallRequest");
@@ -274,7 +274,7 @@ namespace selvoTra.OnCall.Client
 
                     #region CallUpdated
 
-                    case MessageTypes.SERVER_CALLUPDATED:
+                    case MessageTypes.CallUpdatedRequest:
 
                         if (IgnoredServerEvents.Elements.Contains(ListenerEventEnums.SERVER_CALLUPDATED))
                         {
@@ -282,8 +282,8 @@ namespace selvoTra.OnCall.Client
                             returnMessage = new MessageObject()
                             {
                                 ID = Guid.NewGuid(),
-                                MessageType = MessageTypes.CLIENT_INCOMINGCALLRESPONSE,
-                                Data = JsonConvert.SerializeObject(CallHandlingResponseTypes.CLIENT_IGNORED, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
+                                MessageType = MessageTypes.IncomingCallResponse,
+                                Data = JsonConvert.SerializeObject(CallHandlingResponseTypes.MessageIgnored, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
                             };
                         }
                         else
@@ -295,7 +295,7 @@ namespace selvoTra.OnCall.Client
                             returnMessage = new MessageObject()
                             {
                                 ID = Guid.NewGuid(),
-                                MessageType = MessageTypes.CLIENT_INCOMINGCALLRESPONSE,
+                                MessageType = MessageTypes.IncomingCallResponse,
                                 Data = JsonConvert.SerializeObject(responseState, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
                             };
                             _logger?.Info("ProcessContent > CallUpdatedRequest");
@@ -305,7 +305,7 @@ namespace selvoTra.OnCall.Client
 
                     #region MessageInfo
 
-                    case MessageTypes.SERVER_INFORMATION:
+                    case MessageTypes.MessageInfo:
 
                         if (IgnoredServerEvents.Elements.Contains(ListenerEventEnums.SERVER_MESSAGEINFO))
                         {
@@ -327,7 +327,7 @@ namespace selvoTra.OnCall.Client
 
                     #region MessageWarning
 
-                    case MessageTypes.SERVER_WARNING:
+                    case MessageTypes.MessageWarning:
 
                         if (IgnoredServerEvents.Elements.Contains(ListenerEventEnums.SERVER_MESSAGEWARNING))
                         {
@@ -349,7 +349,7 @@ namespace selvoTra.OnCall.Client
 
                     #region MessageQuestion
 
-                    case MessageTypes.SERVER_QUESTION:
+                    case MessageTypes.MessageQuestion:
 
                         if (IgnoredServerEvents.Elements.Contains(ListenerEventEnums.SERVER_MESSAGEQUESTION))
                         {
@@ -379,7 +379,7 @@ namespace selvoTra.OnCall.Client
                 return new MessageObject()
                 {
                     ID = Guid.NewGuid(),
-                    MessageType = MessageTypes.SERVER_WARNING,
+                    MessageType = MessageTypes.MessageWarning,
                     Data = JsonConvert.SerializeObject("FEHLER BEI CLIENT.PROCESSCONTENT " + ex.Message + " > " + ex.StackTrace, new JsonSerializerSettings() { TypeNameHandling = TypeNameHandling.Auto } )
                 };
             }

@@ -94,12 +94,12 @@ namespace selvoTra.OnCall.Client
                ICommunicationChannel cc = null;
                switch (ccc.ChannelType)
                {
-                  case CommunicationChannelTypeEnum.Tapi:
+                  case CommunicationChannelTypeEnum.TAPI:
                      {
                         cc = new TapiCommunicationChannel(ccc);
                         break;
                      }
-                  case CommunicationChannelTypeEnum.Sip:
+                  case CommunicationChannelTypeEnum.VOIP:
                      {
                         cc = new SIPCommunicationChannel(ccc);
                         break;
@@ -132,7 +132,7 @@ namespace selvoTra.OnCall.Client
             VeactOrganizationID = _clientConfiguration.VeactData.OrganizationID,
          };
 
-         VeactAdapter.DataResult accountResult = _veactAdapter.VerifyAccountData();
+         VeactVerifyAccountResult accountResult = _veactAdapter.VerifyAccountData();
          if(accountResult.CheckAccountResult == false)
          {
             _logger?.Warn($"VeactAdpater.VerifyAccount liefert false. Adapter.Codes: {_veactAdapter.Errors.GetCodeListAsString(",")} | Token.Codes: {_veactAdapter.TokenErrors.GetCodeListAsString(",")}");
@@ -151,14 +151,14 @@ namespace selvoTra.OnCall.Client
          OnChannelStateChanged?.Invoke(this, _commChannelController.GetChannels());
       }
 
-      private void CommChannel_OnCallUpdated(object sender, ICallEventArgs e)
+      private void CommChannel_OnCallUpdated(object sender, ICallStatusData e)
       {
          _logger?.Debug($"CommChannel > OnCallUpdated {(sender as ICommunicationChannel)?.ID}, {JsonConvert.SerializeObject(e)}");
          _logger?.Info("CommChannel > Call updated > Id: " + e.CallID + ", Status: " + CallStatusTypeEnumHelper.GetDisplayName(e.EventType));
 
          // When outgoing calls are ignored, outbound events return here, before any change to the
          // cache.
-         if (e.CallDirection == CallDirectionEnum.Outbound && _clientConfiguration.Communication.General.IgnoreOutgoingCalls == true)
+         if (e.CallDirection == CallDirectionEnum.Outgoing && _clientConfiguration.Communication.General.IgnoreOutgoingCalls == true)
          {
             return;
          }
@@ -194,7 +194,7 @@ namespace selvoTra.OnCall.Client
          OnCallUpdated?.Invoke(this, e);
       }
 
-      private void CommChannel_OnIncomingCall(object sender, ICallEventArgs e)
+      private void CommChannel_OnIncomingCall(object sender, ICallStatusData e)
       {
          // Adding the from/to pair doubles as duplicate detection. A channel reporting the same
          // call again gets EXISTING back and stops here. The pair is recorded before the outbound
@@ -209,7 +209,7 @@ namespace selvoTra.OnCall.Client
 
          #region Special query
 
-         if (e.CallDirection == CallDirectionEnum.Outbound && _clientConfiguration.Communication.General.IgnoreOutgoingCalls == true)
+         if (e.CallDirection == CallDirectionEnum.Outgoing && _clientConfiguration.Communication.General.IgnoreOutgoingCalls == true)
          {
             return;
          }
@@ -237,7 +237,7 @@ namespace selvoTra.OnCall.Client
          IncomingCallData callData = new IncomingCallData
          {
             CallID = e.CallID,
-            CallStatus = CallStatusTypeEnum.IncomingCall,
+            CallStatus = CallStatusTypeEnum.RINGING,
             CallDirection = e.CallDirection,
             MessageID = Guid.NewGuid().ToString(),
             ClientID = _client.ClientID,
@@ -286,7 +286,7 @@ namespace selvoTra.OnCall.Client
                   _logger?.Debug("VEACT-Zugangsdaten > Starte VerifyAccountData...");
                   // The account is verified again for every lookup. The proxy request below takes
                   // the adapter's AuthorizationString only after this verification succeeds.
-                  VeactAdapter.DataResult accountResult = _veactAdapter.VerifyAccountData();
+                  VeactVerifyAccountResult accountResult = _veactAdapter.VerifyAccountData();
                   if (accountResult.CheckAccountResult == false)
                   {
                      _logger?.Debug("VEACT-Zugangsdaten > VerifyAccountData fehlgeschlagen.");
@@ -419,7 +419,7 @@ namespace selvoTra.OnCall.Client
                   socket.SendMessage(JsonConvert.SerializeObject(new MessageObject
                   {
                      ID = Guid.NewGuid(),
-                     MessageType = MessageTypes.CallData,
+                     MessageType = MessageTypes.CallerDataRequest,
                      Data = JsonConvert.SerializeObject(callData, new JsonSerializerSettings
                      {
                         TypeNameHandling = TypeNameHandling.Auto
@@ -467,23 +467,23 @@ namespace selvoTra.OnCall.Client
 
             switch (i.ChannelStatus)
             {
-               case ChannelStatusEnum.Initializing:
+               case ChannelStatusEnum.Initialized:
                case ChannelStatusEnum.Opening:
                case ChannelStatusEnum.Closing:
                case ChannelStatusEnum.NegotiatingMedia:
                case ChannelStatusEnum.Connected:
-               case ChannelStatusEnum.MediaActive:
+               case ChannelStatusEnum.CallConnected:
                case ChannelStatusEnum.WaitingRegistration:
                   {
                      result.ActiveChannels.Add(i);
                      break;
                   }
-               case ChannelStatusEnum.Unknown:
+               case ChannelStatusEnum.Undefined:
                case ChannelStatusEnum.Closed:
-               case ChannelStatusEnum.Error:
-               case ChannelStatusEnum.Missing:
+               case ChannelStatusEnum.Failure:
+               case ChannelStatusEnum.FailureConnectingOrOpening:
                case ChannelStatusEnum.LicenseMissing:
-               case ChannelStatusEnum.RegistrationServerMissing:
+               case ChannelStatusEnum.FailureRegistration:
                default:
                   {
                      result.InactiveChannels.Add(i);
@@ -509,23 +509,23 @@ namespace selvoTra.OnCall.Client
          {
             switch (cid.ChannelStatus)
             {
-               case ChannelStatusEnum.Initializing:
+               case ChannelStatusEnum.Initialized:
                case ChannelStatusEnum.Opening:
                case ChannelStatusEnum.Closing:
                case ChannelStatusEnum.NegotiatingMedia:
                case ChannelStatusEnum.Connected:
-               case ChannelStatusEnum.MediaActive:
+               case ChannelStatusEnum.CallConnected:
                case ChannelStatusEnum.WaitingRegistration:
                   {
                      l1.Add(cid);
                      continue;
                   }
-               case ChannelStatusEnum.Unknown:
+               case ChannelStatusEnum.Undefined:
                case ChannelStatusEnum.Closed:
-               case ChannelStatusEnum.Error:
-               case ChannelStatusEnum.Missing:
+               case ChannelStatusEnum.Failure:
+               case ChannelStatusEnum.FailureConnectingOrOpening:
                case ChannelStatusEnum.LicenseMissing:
-               case ChannelStatusEnum.RegistrationServerMissing:
+               case ChannelStatusEnum.FailureRegistration:
                default:
                   {
                      continue;
@@ -549,22 +549,22 @@ namespace selvoTra.OnCall.Client
          {
             switch (cid.ChannelStatus)
             {
-               case ChannelStatusEnum.Initializing:
+               case ChannelStatusEnum.Initialized:
                case ChannelStatusEnum.Opening:
                case ChannelStatusEnum.Closing:
                case ChannelStatusEnum.NegotiatingMedia:
                case ChannelStatusEnum.Connected:
-               case ChannelStatusEnum.MediaActive:
+               case ChannelStatusEnum.CallConnected:
                case ChannelStatusEnum.WaitingRegistration:
                   {
                      continue;
                   }
-               case ChannelStatusEnum.Unknown:
+               case ChannelStatusEnum.Undefined:
                case ChannelStatusEnum.Closed:
-               case ChannelStatusEnum.Error:
-               case ChannelStatusEnum.Missing:
+               case ChannelStatusEnum.Failure:
+               case ChannelStatusEnum.FailureConnectingOrOpening:
                case ChannelStatusEnum.LicenseMissing:
-               case ChannelStatusEnum.RegistrationServerMissing:
+               case ChannelStatusEnum.FailureRegistration:
                default:
                   {
                      l1.Add(cid);

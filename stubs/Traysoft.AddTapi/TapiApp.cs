@@ -117,13 +117,17 @@ namespace Traysoft.AddTapi
                 while (true)
                 {
                     using (var client = listener.AcceptTcpClient())
-                    using (var stream = client.GetStream())
-                    using (var reader = new StreamReader(stream))
-                    using (var writer = new StreamWriter(stream) { AutoFlush = true })
                     {
-                        string command;
-                        while ((command = reader.ReadLine()) != null)
-                            writer.WriteLine(Execute(command));
+                        try
+                        {
+                            var stream = client.GetStream();
+                            var reader = new StreamReader(stream);
+                            var writer = new StreamWriter(stream) { AutoFlush = true };
+                            string command;
+                            while ((command = reader.ReadLine()) != null)
+                                writer.WriteLine(Execute(command));
+                        }
+                        catch (IOException) { }   // the driver went away before the answer
                     }
                 }
             }

@@ -7,7 +7,5 @@ namespace selvoTra.Shared.TransferObjects
     {
         public string ClientID { get; set; }
         public string UserName { get; set; }
-        public string IPAddress { get; set; }
-        public int Port { get; set; }
     }
 }

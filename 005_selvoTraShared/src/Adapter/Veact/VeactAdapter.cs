@@ -34,10 +34,9 @@ namespace selvoTra.Shared.Adapter.Veact
 
         public ErrorData Errors { get; set; } 
         /// <summary>
-        /// Throws if no token has been fetched yet, since it reads straight through the cached
-        /// token.
+        /// The cached token's errors; empty while no token has been fetched.
         /// </summary>
-        public ErrorData TokenErrors { get => this._currentToken.Errors; }
+        public ErrorData TokenErrors { get => this._currentToken?.Errors ?? new ErrorData(); }
         protected VeactToken _currentToken { get; set; }
 
         /// <summary>

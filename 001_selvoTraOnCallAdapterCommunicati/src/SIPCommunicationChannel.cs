@@ -1,0 +1,109 @@
+using selvoTra.Shared.Communication;
+using selvoTra.Shared.Communication.Interfaces;
+using selvoTra.Shared.Interfaces;
+using SipStack;
+using System;
+
+namespace selvoTra.OnCall.Adapter.Communication
+{
+    /// <summary>
+    /// A VoIP extension as a channel: registers Extension with the registrar named by Network
+    /// (or its proxy) and reports the calls offered to it.
+    /// </summary>
+    public class SIPCommunicationChannel : CommunicationChannelBase, ICommunicationChannel
+    {
+        private const int REGISTRATION_EXPIRES = 3600;
+
+        public event EventHandler<ICallStatusData> OnIncomingCall;
+        public event EventHandler<ICallStatusData> OnCallUpdated;
+        public event EventHandler<IChannelInfoData> OnChannelStateChanged;
+        public event EventHandler<ILoggingCallEventData> OnLogCallEvent;
+
+        private SipUserAgent _agent;
+
+        public SIPCommunicationChannel(ICommunicationChannelConfiguration configuration)
+        {
+            InitializeConfiguration(CommunicationChannelTypeEnum.VOIP, configuration);
+        }
+
+        public ChannelStatusEnum OpenChannel()
+        {
+            if (Network == null || Credentials == null || string.IsNullOrEmpty(Network.Domain) || string.IsNullOrEmpty(Extension))
+            {
+                ChannelStatus = ChannelStatusEnum.FailureNoConfiguration;
+                return ChannelStatus;
+            }
+            ChannelStatus = ChannelStatusEnum.WaitingRegistration;
+            try
+            {
+                string host = Network.UseProxy && !string.IsNullOrEmpty(Network.ProxyAddress) ? Network.ProxyAddress : Network.Domain;
+                _agent = new SipUserAgent(host, Network.RemotePort > 0 ? Network.RemotePort : 5060, Network.Protocol == NetworkProtocolEnum.TCP);
+                _agent.IncomingCall += call => RaiseCall(call, CallStatusTypeEnum.RINGING);
+                _agent.CallCancelled += call => RaiseCall(call, CallStatusTypeEnum.MISSED);
+                _agent.CallEnded += call => RaiseCall(call, CallStatusTypeEnum.DISCONNECTED);
+                int code = _agent.Register(Extension, Network.Domain, Credentials.AuthID, Credentials.AuthSecret, REGISTRATION_EXPIRES);
+                if (code == 200)
+                {
+                    ChannelStatus = ChannelStatusEnum.Connected;
+                    return ChannelStatus;
+                }
+                ChannelStatus = code == 0 ? ChannelStatusEnum.FailureConnectingOrOpening : ChannelStatusEnum.FailureRegistration;
+            }
+            catch (Exception)
+            {
+                ChannelStatus = ChannelStatusEnum.FailureConnectingOrOpening;
+            }
+            _agent?.Dispose();
+            _agent = null;
+            return ChannelStatus;
+        }
+
+        public ChannelStatusEnum CloseChannel()
+        {
+            if (_agent != null)
+            {
+                _agent.Register(Extension, Network.Domain, Credentials.AuthID, Credentials.AuthSecret, 0);
+                _agent.Dispose();
+                _agent = null;
+            }
+            ChannelStatus = ChannelStatusEnum.Closed;
+            return ChannelStatus;
+        }
+
+        protected override void ChannelStateChanged()
+        {
+            OnChannelStateChanged?.Invoke(this, new ChannelInfoData
+            {
+                ChannelID = ID,
+                ChannelName = Name,
+                ChannelType = ChannelType,
+                ChannelStatus = ChannelStatus
+            });
+        }
+
+        private void RaiseCall(SipCall call, CallStatusTypeEnum status)
+        {
+            var data = new CallStatusData
+            {
+                CallID = call.CallId,
+                EventType = status,
+                CallDirection = CallDirectionEnum.Incoming,
+                CallFrom = new CommunicationAddress { Type = CommunicationChannelTypeEnum.VOIP, Address = call.From, Number = call.From, Domain = Network.Domain },
+                CallTo = new CommunicationAddress { Type = CommunicationChannelTypeEnum.VOIP, Address = call.To, Number = call.To, Domain = Network.Domain },
+                LineName = Title
+            };
+            if (status == CallStatusTypeEnum.RINGING)
+                OnIncomingCall?.Invoke(this, data);
+            else
+                OnCallUpdated?.Invoke(this, data);
+
+            OnLogCallEvent?.Invoke(this, new LoggingCallEventData
+            {
+                CallStatus = status,
+                LineName = data.LineName,
+                PhoneNumberCaller = call.From,
+                PhoneNumberCalled = call.To
+            });
+        }
+    }
+}
