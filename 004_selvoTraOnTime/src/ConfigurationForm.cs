@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using selvoTra.OnTime.Configuration;
 using selvoTra.OnTime.Properties;
 using selvoTra.OnTime;
-using selvoTra.OnTime.Validation;
 using System.ComponentModel;
 using selvoTra.OnTime.OrderClasses;
 using selvoTra.OnTime.Registration;

@@ -32,7 +32,7 @@ namespace selvoTra.OnTime.Communication
     /// </summary>
     public class DataServiceManager
     {
-        public const string URL = "https://dataservice.sms-connector.example";
+        public static string URL => selvoTra.Shared.Helper.ServiceAddress.Get("SELVOTRA_SMSSERVICE_URL", "https://dataservice.sms-connector.example");
 
         public string CustomerID { get; set; }
         public string LicenseCode { get; set; }

@@ -1,5 +1,4 @@
 using selvoTra.Data.Shared.Orders;
-using selvoTra.OnTime.Common;
 using selvoTra.OnTime.Communication;
 using selvoTra.OnTime.Properties;
 using System;

@@ -13,7 +13,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
     /// </summary>
     public class OnCallProxyAdapter
     {
-        private const string PROXYADDRESS = "https://dataservice.vendor.example/";
+        private static string PROXYADDRESS => Helper.ServiceAddress.Get("SELVOTRA_ONCALLPROXY_URL", "https://dataservice.vendor.example/");
         /// <summary>
         /// 3000 ms, used by all calls except VerifyAccount and the accessibility check.
         /// </summary>

@@ -15,8 +15,8 @@ namespace selvoTra.Shared.Adapter.Veact
     public class VeactAdapter
     {
         #region CONSTANTS
-        private const string ADDRESS_AUTH   = "https://accounts.veact.net/v1/oauth2/token";
-        private const string ADDRESS_DATA   = "https://datahub.veact.net";  
+        private static string ADDRESS_AUTH => Helper.ServiceAddress.Get("SELVOTRA_VEACT_AUTH_URL", "https://accounts.veact.net/v1/oauth2/token");
+        private static string ADDRESS_DATA => Helper.ServiceAddress.Get("SELVOTRA_VEACT_DATA_URL", "https://datahub.veact.net");
         private const string ADDRESS_PORTAL = "https://asmc.veact.net";
 
         /// <summary>
