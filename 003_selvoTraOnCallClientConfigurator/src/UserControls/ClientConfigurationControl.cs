@@ -5,11 +5,9 @@ using System.Collections.Generic;		// List<>
 
 using selvoTra.Shared.Configuration;
 using selvoTra.Shared.Configuration.Interfaces;
-using selvoTra.Shared.Common;
 using selvoTra.Shared.Adapter;
 using selvoTra.Shared.Adapter.OnCallProxy;
 using selvoTra.Shared.Adapter.Veact;
-using selvoTra.OnCall.Client.Configurator.Common;
 using selvoTra.OnCall.Client.Configurator.Properties;
 
 namespace selvoTra.OnCall.Client.Configurator.UserControls
@@ -306,15 +304,15 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 
             VerifyResultStatus verifyResult = new OnCallProxyAdapter().VerifyAccount(txOnCallCustomerID.Text, txOnCallLicenseCode.Text);
 
-            if (verifyResult == VerifyResultStatus.Verified)
+            if (verifyResult == VerifyResultStatus.VERIFIED)
             {
                 MessageBox.Show(Resources.LICENSECHECK_VERIFIED, Resources.MSG_LICENSECHECK_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (verifyResult == VerifyResultStatus.Blocked)
+            else if (verifyResult == VerifyResultStatus.BLOCKED)
             {
                 MessageBox.Show(Resources.LICENSECHECK_BLOCKED, Resources.MSG_LICENSECHECK_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (verifyResult == VerifyResultStatus.InvalidData)
+            else if (verifyResult == VerifyResultStatus.INVALID)
             {
                 MessageBox.Show(Resources.LICENSECHECK_INVALID, Resources.MSG_LICENSECHECK_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -339,7 +337,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             veactAdapter.VeactClientSecret = txVeactClientSecret.Text;
             veactAdapter.VeactOrganizationID = txVeactOrganizationID.Text;
 
-            VeactResponse veactResponse = veactAdapter.VerifyAccountData(); //jetzt wird gecheckt
+            VeactVerifyAccountResult veactResponse = veactAdapter.VerifyAccountData(); //jetzt wird gecheckt
 
             if (veactResponse.CheckAccountResult)
             { //success

@@ -164,7 +164,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			// suggested new ID into txID. The stored ID assigned afterwards replaces it.
 			switch (channelConfiguration.ChannelType)
 			{
-				case CommunicationChannelTypeEnum.SIP:
+				case CommunicationChannelTypeEnum.VOIP:
 					cmbChannelType.Text = Resources.TEXT_CHANNELTYPE_VOIP;
 					break;
 				case CommunicationChannelTypeEnum.TAPI:
@@ -271,11 +271,11 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			// to SIP.
 			switch (cmbChannelType.Text.ToUpper())
 			{
-				case "VOIP": return CommunicationChannelTypeEnum.SIP;
+				case "VOIP": return CommunicationChannelTypeEnum.VOIP;
 				case "TAPI": return CommunicationChannelTypeEnum.TAPI;
 				case "MAIL": return CommunicationChannelTypeEnum.MAIL;
             }
-			return CommunicationChannelTypeEnum.SIP;
+			return CommunicationChannelTypeEnum.VOIP;
 		}
 		#endregion
 
@@ -408,7 +408,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			});
 
 			ChannelStatusEnum status = channel.OpenChannel();
-			if (status == ChannelStatusEnum.Verbunden)
+			if (status == ChannelStatusEnum.Connected)
 			{
 				MessageBox.Show(Resources.MSG_CHANNEL_LOGONSUCCESS, Resources.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				// Only an open connection is closed; a failed logon leaves nothing to close.
