@@ -172,7 +172,7 @@ namespace selvoTra.OnCall.Client
         private void OnUiThread(Action action)
         {
             if (InvokeRequired)
-                Invoke(action);
+                BeginInvoke(action);
             else
                 action();
         }

@@ -135,16 +135,16 @@ namespace selvoTra.Tests
             Assert.Equal(ChannelStatusEnum.Connected, channel.OpenChannel());
             try
             {
-                Assert.Equal("OK 1", Drive(port, "RING 7 030123456"));
-                Assert.Equal("OK", Drive(port, "HANGUP 1"));
+                string call = Drive(port, "RING 7 030123456").Substring(3);
+                Assert.Equal("OK", Drive(port, "HANGUP " + call));
                 Assert.Equal("030123456", Assert.Single(incoming).CallFrom.Number);
                 Assert.Equal("201", incoming[0].CallTo.Number);
                 Assert.Equal("Line 7", incoming[0].LineName);
                 Assert.Equal(CallStatusTypeEnum.MISSED, Assert.Single(updated).EventType);
 
-                Drive(port, "RING 7 030999");
-                Drive(port, "ANSWER 2");
-                Drive(port, "HANGUP 2");
+                call = Drive(port, "RING 7 030999").Substring(3);
+                Drive(port, "ANSWER " + call);
+                Drive(port, "HANGUP " + call);
                 Assert.Equal(new[] { CallStatusTypeEnum.MISSED, CallStatusTypeEnum.CONNECTED, CallStatusTypeEnum.DISCONNECTED },
                     updated.ConvertAll(u => u.EventType).ToArray());
             }

@@ -31,6 +31,7 @@ namespace selvoTra.Tests
                     ID = id, ChannelType = CommunicationChannelTypeEnum.TAPI, Name = "Leitung " + id, Extension = (6 + id).ToString()
                 });
             configuration.Communication.General.PublicLinePrefix = "";
+            configuration.Communication.General.PhoneCountryCode = "49";
             configuration.Communication.General.AutomaticReOpenChannels = false;
             configuration.VeactData.DefaultPortalUrl = "http://127.0.0.1/{ORGANIZATIONID}";
             change(configuration);

@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using selvoTra.Data.Shared;
+using selvoTra.OnCall.Client;
+using selvoTra.Shared;
+using selvoTra.Shared.Communication;
+using selvoTra.Shared.Configuration;
+using selvoTra.Shared.Internal;
+using selvoTra.Shared.TransferObjects;
+using Xunit;
+
+namespace selvoTra.Tests
+{
+    public class ClientJobTests
+    {
+        public ClientJobTests()
+        {
+            StandIns.Start();
+        }
+
+        private static IEnumerable<CallInfoControl> Cards() =>
+            Application.OpenForms.OfType<StackableInfoPopup>().SelectMany(p => p.Controls.Cast<Control>())
+                .SelectMany(c => c.Controls.Cast<Control>()).OfType<CallInfoControl>();
+
+        private static IEnumerable<MessageItemControl> Messages() =>
+            Application.OpenForms.OfType<MessageForm>().SelectMany(f => f.Controls.Cast<Control>())
+                .SelectMany(c => c.Controls.Cast<Control>()).OfType<MessageItemControl>();
+
+        private static MainForm StartClient(int tapiPort, Action<selvoTra.Shared.Configuration.Interfaces.IClientConfiguration> change)
+        {
+            foreach (var old in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList())
+                old.Dispose();
+            ClientTests.WriteClientConfiguration(c =>
+            {
+                c.Users.UserList.Add(new UserConfiguration { AccountName = "DEFAULTUSER", AllChannels = true, Channels = new List<int>() });
+                c.VeactData.ClientID = "oncall-demo.ORG1";
+                c.VeactData.ClientSecret = "demo-secret";
+                c.VeactData.OrganizationID = "ORG1";
+                change(c);
+            });
+            var form = new MainForm();
+            ClientTests.WaitFor(() => form.IncomingCallManager.GetChannelsInfo().ActiveChannels.Count > 0);
+            return form;
+        }
+
+        private static Process StartLocalServer(int port)
+        {
+            var server = Process.Start(new ProcessStartInfo("python3", $"{Path.Combine(SipChannelTests.Stubs(), "services", "oncallserver.py")} serve --port {port}") { UseShellExecute = false });
+            ClientTests.WaitFor(() => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; } });
+            return server;
+        }
+
+        [Fact]
+        public void CallOnATapiLineShowsACardWithTheLocalServersDataAndItsUpdates()
+        {
+            int tapiPort = ChannelTests.StartTapiStandIn("7;Leitung 201;201\n");
+            int serverPort = ClientTests.FreePort();
+            var server = StartLocalServer(serverPort);
+            using (var form = StartClient(tapiPort, c =>
+            {
+                c.LocalServer.Enabled = true;
+                c.LocalServer.ServerIPAddress = "127.0.0.1";
+                c.LocalServer.ServerPort = serverPort;
+                c.LocalServer.ClientIPAddress = "127.0.0.2";
+                c.Communication.Channels.RemoveAll(ch => ch.ID != 1);
+            }))
+            {
+                try
+                {
+                    string call = ChannelTests.Drive(tapiPort, "RING 7 030123456").Substring(3);
+                    ClientTests.WaitFor(() => Cards().Any(c => c.CustomerDetails?.LastName == "Berger"));
+                    var card = Cards().Single();
+                    Assert.Equal("+4930123456", card.CallBaseInfo.CallFrom.Harmonized);
+                    Assert.Equal("B-AB 1234", card.VehiclesDetails.VehicleList[0].LicencePlate);
+                    Assert.Equal(CallStatusTypeEnum.RINGING, card.CallStatus);
+
+                    ChannelTests.Drive(tapiPort, "ANSWER " + call);
+                    ClientTests.WaitFor(() => card.CallStatus == CallStatusTypeEnum.CONNECTED);
+                    ChannelTests.Drive(tapiPort, "HANGUP " + call);
+                    ClientTests.WaitFor(() => card.CallStatus == CallStatusTypeEnum.DISCONNECTED);
+
+                    typeof(CallInfoControl).GetMethod("CopyDataButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { null, EventArgs.Empty });
+                    var watchlist = Application.OpenForms.OfType<WatchlistDialog>().Single();
+                    Assert.Equal("Berger", watchlist.Items["+4930123456"].CustomerData.LastName);
+                }
+                finally
+                {
+                    server.Kill();
+                    form.IncomingCallManager.StopListenChannels();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheProxysRefusalIsToldAndTheLineStateFollowsTheChannels()
+        {
+            int tapiPort = ChannelTests.StartTapiStandIn("7;Leitung 201;201\n");
+            using (var form = StartClient(tapiPort, c =>
+            {
+                c.Communication.Channels.RemoveAll(ch => ch.ID == 3);
+                c.Communication.Channels.Find(ch => ch.ID == 2).Extension = "99";
+            }))
+            {
+                try
+                {
+                    var info = form.IncomingCallManager.GetChannelsInfo();
+                    Assert.Equal(new[] { 1 }, info.ActiveChannels.Select(c => c.ChannelID).ToArray());
+                    Assert.Equal(new[] { 2 }, info.InactiveChannels.Select(c => c.ChannelID).ToArray());
+
+                    ChannelTests.Drive(tapiPort, "RING 7 030555666");
+                    ClientTests.WaitFor(() => Messages().Any(m => m.MessageData.MessageText == "Datenabfrage vom Proxy abgelehnt."));
+                    Assert.Equal("+4930555666", Cards().Single().CallBaseInfo.CallFrom.Harmonized);
+                }
+                finally
+                {
+                    form.IncomingCallManager.StopListenChannels();
+                }
+            }
+        }
+
+        [Fact]
+        public void PushedCallsAreAnsweredWithTheResponseTypeAndErrorReportsReachTheService()
+        {
+            int port = ClientTests.FreePort();
+            int tapiPort = ChannelTests.StartTapiStandIn("7;Leitung 201;201\n");
+            using (var form = StartClient(tapiPort, c =>
+            {
+                c.LocalServer.Enabled = true;
+                c.LocalServer.ClientIPAddress = "127.0.0.1";
+                c.LocalServer.ServerPort = port;
+            }))
+            {
+                try
+                {
+                    System.Threading.Thread.Sleep(300);
+                    var push = Process.Start(new ProcessStartInfo("python3",
+                        $"{Path.Combine(SipChannelTests.Stubs(), "services", "oncallserver.py")} push 127.0.0.1:{port} incoming 0401234 Zentrale")
+                    { UseShellExecute = false, RedirectStandardOutput = true });
+                    ClientTests.WaitFor(() => push.HasExited);
+                    var answer = JsonConvert.DeserializeObject<MessageObject>(push.StandardOutput.ReadToEnd());
+                    Assert.Equal(MessageTypes.IncomingCallResponse, answer.MessageType);
+                    Assert.Equal(CallHandlingResponseTypes.CallDisplayed, JsonConvert.DeserializeObject<CallHandlingResponseTypes>(answer.Data));
+                    ClientTests.WaitFor(() => Cards().Any(c => c.CallBaseInfo.CallFrom.Harmonized == "0401234"));
+
+                    var error = new ErrorData();
+                    error.Codes.Add(ErrorCodesEnum.VEACT_GETTOKENFAILED);
+                    ErrorReportingManager.ReportError(error, true);
+                    Assert.Contains(error.ID.ToString(), File.ReadAllText(Path.Combine(StandIns.StateDirectory, "errorreports.jsonl")));
+                }
+                finally
+                {
+                    form.IncomingCallManager.StopListenChannels();
+                }
+            }
+        }
+    }
+}
