@@ -719,7 +719,7 @@ namespace selvoTra.OnCall.Client
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            AutoSize = true;
+            AutoSize = false;
             BackColor = SystemColors.Control;
             Controls.Add(pnlErrorInfo);
             Controls.Add(CopyDataButton);
