@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace selvoTra.Tests
+{
+    /// <summary>
+    /// Drives forms as a person would: fields by their designer names, clicks through the
+    /// handlers, and answers message boxes while recording their texts.
+    /// </summary>
+    public static class Ui
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        public static readonly List<string> MessageBoxTexts = new List<string>();
+        public static DialogResult Answer = DialogResult.OK;
+        private static Timer _timer;
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, All);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+                var property = type.GetProperty(name, All);
+                if (property != null)
+                    return (T)property.GetValue(owner);
+            }
+            throw new MissingMemberException(owner.GetType().Name, name);
+        }
+
+        public static void Click(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, All).Invoke(owner, new object[] { null, EventArgs.Empty });
+
+        public static void SetText(object owner, string control, string text) => Field<Control>(owner, control).Text = text;
+
+        /// <summary>
+        /// Starts answering message boxes on the UI thread and forgets the texts seen before.
+        /// </summary>
+        public static void AnswerMessageBoxes(DialogResult answer)
+        {
+            Answer = answer;
+            lock (MessageBoxTexts)
+                MessageBoxTexts.Clear();
+            if (_timer != null)
+                return;
+            _timer = new Timer { Interval = 50 };
+            _timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    lock (MessageBoxTexts)
+                        MessageBoxTexts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
+                    box.DialogResult = Answer;
+                    box.Close();
+                }
+            };
+            _timer.Start();
+        }
+    }
+}
