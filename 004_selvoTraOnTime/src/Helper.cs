@@ -129,17 +129,17 @@ namespace selvoTra.OnTime
                     variableEndPos = variableEndPos - (variableNestedStartPos + 1);
                     variableNestedStartPos = returnMessage.Substring(variableStartPos + 1).IndexOf("{", StringComparison.Ordinal);
                     // This counter is never reset, so more than 10 nesting steps across the whole
-                    // message return it unchanged.
+                    // message count as unresolvable.
                     nestedLoopCounter++;
                     if (nestedLoopCounter > 10)
                     {
-                        return message;
+                        return null;
                     }
                 }
-                // A "{" without a later "}" returns the original message.
+                // A "{" without a later "}" cannot be resolved.
                 if (variableEndPos < 0)
                 {
-                    return message;
+                    return null;
                 }
                 // variableEndPos counts from the "{", so the content leaves out both braces while
                 // variableText keeps them.
@@ -170,11 +170,11 @@ namespace selvoTra.OnTime
                     }
                 }
                 // An unknown placeholder is not replaced, so the same "{" is found again; after 11
-                // passes without a replacement the original message is returned.
+                // passes without a replacement the message counts as unresolvable (null).
                 loopcounter++;
                 if (loopcounter > 10)
                 {
-                    return message;
+                    return null;
                 }
             }
             return returnMessage;

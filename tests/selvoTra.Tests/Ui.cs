@@ -15,6 +15,10 @@ namespace selvoTra.Tests
         private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         public static readonly List<string> MessageBoxTexts = new List<string>();
         public static DialogResult Answer = DialogResult.OK;
+        /// <summary>
+        /// Called for every other open form at each tick: answers modal dialogs.
+        /// </summary>
+        public static Action<Form> FormHandler = f => { };
         private static Timer _timer;
 
         public static T Field<T>(object owner, string name)
@@ -56,6 +60,8 @@ namespace selvoTra.Tests
                     box.DialogResult = Answer;
                     box.Close();
                 }
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name != "MessageBoxForm").ToList())
+                    FormHandler(form);
             };
             _timer.Start();
         }
