@@ -35,8 +35,12 @@ namespace selvoTra.Tests
             throw new MissingMemberException(owner.GetType().Name, name);
         }
 
-        public static void Click(object owner, string handler) =>
-            owner.GetType().GetMethod(handler, All).Invoke(owner, new object[] { null, EventArgs.Empty });
+        public static void Click(object owner, string handler)
+        {
+            var method = owner.GetType().GetMethod(handler, All);
+            var eventArgs = method.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null;
+            method.Invoke(owner, new object[] { null, eventArgs });
+        }
 
         public static void SetText(object owner, string control, string text) => Field<Control>(owner, control).Text = text;
 

@@ -47,6 +47,9 @@ namespace selvoTra.OnTime.OrderClasses
 
         public void LoadProductsFromServer()
         {
+            // The answer is handed over with BeginInvoke, which needs the window handle; the panel
+            // may not be shown yet.
+            _ = Handle;
             // Fetches the products off the UI thread and marshals the result back with
             // BeginInvoke, because controls may only be touched on the thread that created them.
             Task.Run(() =>

@@ -26,6 +26,9 @@ namespace selvoTra.OnTime.Registration
 
         public void LoadProductsFromServer()
         {
+            // The answer is handed over with BeginInvoke, which needs the window handle; the panel
+            // may not be shown yet.
+            _ = Handle;
             // The server call runs off the UI thread so the panel stays responsive; BeginInvoke
             // moves the result back, since controls may only be touched on the UI thread.
             Task.Run
