@@ -90,6 +90,18 @@ namespace selvoTra.Tests
                     typeof(CallInfoControl).GetMethod("CopyDataButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { null, EventArgs.Empty });
                     var watchlist = Application.OpenForms.OfType<WatchlistDialog>().Single();
                     Assert.Equal("Berger", watchlist.Items["+4930123456"].CustomerData.LastName);
+                    typeof(WatchlistDialog).GetMethod("ShowItemData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(watchlist, new object[] { watchlist.Items["+4930123456"] });
+                    var plate = Ui.Field<FlowLayoutPanel>(watchlist, "panelData").Controls.OfType<WatchlistItemControl>().Single(i => i.Title == "Kennzeichen");
+                    Assert.Equal("B-AB 1234", plate.Value);
+                    typeof(WatchlistDialog).GetMethod("DataLabel_OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(watchlist, new object[] { plate, EventArgs.Empty });
+                    Assert.Equal("B-AB 1234", Clipboard.GetText());
+
+                    card.PortalUrl = "no-handler-for-this://portal";
+                    Ui.AnswerMessageBoxes(DialogResult.OK);
+                    Ui.Click(card, "StartVEACTButton_Click");
+                    Assert.Contains(Ui.MessageBoxTexts, t => t.StartsWith("Der Standardbrowser konnte nicht gestartet werden."));
+                    Ui.Click(card, "MuteButton_Click");
+                    Assert.Empty(Cards());
                 }
                 finally
                 {
