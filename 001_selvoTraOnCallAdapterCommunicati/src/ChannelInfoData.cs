@@ -11,6 +11,14 @@ namespace selvoTra.OnCall.Adapter.Communication
         public string ChannelName { get; set; }
         public CommunicationChannelTypeEnum ChannelType { get; set; }
         public ChannelStatusEnum ChannelStatus { get; set; }
+
+        internal static ChannelInfoData Of(ICommunicationChannel channel) => new ChannelInfoData
+        {
+            ChannelID = channel.ID,
+            ChannelName = channel.Name,
+            ChannelType = channel.ChannelType,
+            ChannelStatus = channel.ChannelStatus
+        };
     }
 
     public class LoggingCallEventData : ILoggingCallEventData

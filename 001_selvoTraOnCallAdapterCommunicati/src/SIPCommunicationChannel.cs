@@ -72,13 +72,7 @@ namespace selvoTra.OnCall.Adapter.Communication
 
         protected override void ChannelStateChanged()
         {
-            OnChannelStateChanged?.Invoke(this, new ChannelInfoData
-            {
-                ChannelID = ID,
-                ChannelName = Name,
-                ChannelType = ChannelType,
-                ChannelStatus = ChannelStatus
-            });
+            OnChannelStateChanged?.Invoke(this, ChannelInfoData.Of(this));
         }
 
         private void RaiseCall(SipCall call, CallStatusTypeEnum status)

@@ -58,13 +58,7 @@ namespace selvoTra.OnCall.Adapter.Communication
 
         protected override void ChannelStateChanged()
         {
-            OnChannelStateChanged?.Invoke(this, new ChannelInfoData
-            {
-                ChannelID = ID,
-                ChannelName = Name,
-                ChannelType = ChannelType,
-                ChannelStatus = ChannelStatus
-            });
+            OnChannelStateChanged?.Invoke(this, ChannelInfoData.Of(this));
         }
 
         private void Line_CallStateChanged(object sender, TapiEventArgs e)
