@@ -177,6 +177,13 @@ namespace selvoTra.OnCall.Client
                 action();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _channelStateTimer.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void SetVisibleCore(bool value)
         {
             base.SetVisibleCore(false);

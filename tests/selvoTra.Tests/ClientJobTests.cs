@@ -119,6 +119,10 @@ namespace selvoTra.Tests
             {
                 c.Communication.Channels.RemoveAll(ch => ch.ID == 3);
                 c.Communication.Channels.Find(ch => ch.ID == 2).Extension = "99";
+                c.Communication.General.IgnoreInternalCalls = true;
+                c.Communication.General.IgnoreOutgoingCalls = true;
+                c.Communication.General.AutomaticReOpenChannels = true;
+                c.Communication.General.ChannelStateCheckInterval = 300;
             }))
             {
                 try
@@ -126,7 +130,11 @@ namespace selvoTra.Tests
                     var info = form.IncomingCallManager.GetChannelsInfo();
                     Assert.Equal(new[] { 1 }, info.ActiveChannels.Select(c => c.ChannelID).ToArray());
                     Assert.Equal(new[] { 2 }, info.InactiveChannels.Select(c => c.ChannelID).ToArray());
+                    File.WriteAllText(Environment.GetEnvironmentVariable("ADDTAPI_LINES"), "7;Leitung 201;201\n99;Leitung 299;299\n");
+                    ClientTests.WaitFor(() => form.IncomingCallManager.GetChannelsInfo().ActiveChannels.Count == 2);
 
+                    ChannelTests.Drive(tapiPort, "DIAL 7 030777888");
+                    ChannelTests.Drive(tapiPort, "RING 7 123");
                     ChannelTests.Drive(tapiPort, "RING 7 030555666");
                     ClientTests.WaitFor(() => Messages().Any(m => m.MessageData.MessageText == "Datenabfrage vom Proxy abgelehnt."));
                     Assert.Equal("+4930555666", Cards().Single().CallBaseInfo.CallFrom.Harmonized);
