@@ -48,7 +48,9 @@ namespace selvoTra.Tests
                 Ui.SetText(telephony, "txPhoneAreaCode", "44");
                 Ui.SetText(telephony, "txLengthInternalNumbers", "3");
 
+                Ui.SetText(general, "txServerPort", "abc");
                 Ui.Click(form, "SaveConfigButton_Click");
+                Assert.Contains(Resource("MSG_WARN_CONFIGFAILURE"), Ui.MessageBoxTexts);
                 Assert.Contains(Resource("MSG_INFO_CONFIGSAVED"), Ui.MessageBoxTexts);
                 string text = File.ReadAllText(ConfigurationFile);
                 Assert.DoesNotContain("LIC-SECRET", text);
@@ -64,6 +66,13 @@ namespace selvoTra.Tests
                 Ui.SetText(general, "txOnCallCustomerID", "unsaved");
                 Ui.Click(form, "ReloadConfigButton_Click");
                 Assert.Equal("4711", Ui.Field<TextBox>(Ui.Field<UserControl>(form, "ucClientConfig"), "txOnCallCustomerID").Text);
+
+                Ui.SetText(Ui.Field<UserControl>(form, "ucClientConfig"), "txServerID", "unsaved");
+                Ui.AnswerMessageBoxes(DialogResult.No);
+                form.Show();
+                form.Close();
+                Assert.Contains(Resource("MSG_QUEST_CANCELCHANGES"), Ui.MessageBoxTexts);
+                Assert.False(form.IsDisposed);
             }
         }
 
@@ -132,6 +141,10 @@ namespace selvoTra.Tests
                     var channelBox = Ui.Field<ListView>(users, "lvChannels");
                     channelBox.Items.Cast<ListViewItem>().First(i => i.Text.Contains("SIP 202") || i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "SIP 202")).Checked = true;
                     Ui.Click(users, "SaveButton_Click");
+                    Ui.Click(users, "CreateUserButton_Click");
+                    Ui.SetText(users, "txUsername", @"PRAXIS\bernd");
+                    Ui.Click(users, "RefreshChannelListButton_Click");
+                    Ui.Click(users, "SaveButton_Click");
 
                     Ui.Click(form, "SaveConfigButton_Click");
                 }
@@ -142,6 +155,7 @@ namespace selvoTra.Tests
                 var anna = stored.Users.UserList.Single(u => u.AccountName == @"PRAXIS\anna");
                 Assert.False(anna.AllChannels);
                 Assert.Equal(new List<int> { 3 }, anna.Channels);
+                Assert.True(stored.Users.UserList.Single(u => u.AccountName == @"PRAXIS\bernd").AllChannels);
             }
             finally
             {
