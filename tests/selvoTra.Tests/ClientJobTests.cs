@@ -36,8 +36,6 @@ namespace selvoTra.Tests
 
         private static MainForm StartClient(int tapiPort, Action<selvoTra.Shared.Configuration.Interfaces.IClientConfiguration> change)
         {
-            foreach (var old in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList())
-                old.Dispose();
             ClientTests.WriteClientConfiguration(c =>
             {
                 c.Users.UserList.Add(new UserConfiguration { AccountName = "DEFAULTUSER", AllChannels = true, Channels = new List<int>() });

@@ -24,6 +24,8 @@ namespace selvoTra.Tests
         /// </summary>
         internal static IClientConfiguration WriteClientConfiguration(Action<IClientConfiguration> change)
         {
+            foreach (var old in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList())
+                old.Dispose();
             var configuration = ConfigurationManager.LoadConfigurationFromFile(SharedConfigurationTests.TempFile(""), true);
             for (int id = 1; id <= 3; id++)
                 configuration.Communication.Channels.Add(new CommunicationChannelConfiguration
@@ -97,6 +99,11 @@ namespace selvoTra.Tests
                         .Any(f => f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
                             .OfType<MessageItemControl>().Any(m => m.MessageData.MessageText == text)));
                 }
+                var window = Application.OpenForms.OfType<MessageForm>().Single(f => f.Visible);
+                Assert.True(window.Visible);
+                foreach (var item in window.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<MessageItemControl>().ToList())
+                    item.Controls.OfType<Button>().Single().PerformClick();
+                Assert.False(window.Visible);
                 form.IncomingCallManager.StopListenChannels();
             }
         }

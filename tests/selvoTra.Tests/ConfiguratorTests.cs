@@ -103,6 +103,7 @@ namespace selvoTra.Tests
         public void ChannelsAreImportedCreatedCheckedAndGivenToUsers()
         {
             File.Delete(ConfigurationFile);
+            Traysoft.AddTapi.TapiApp.Shutdown();
             ChannelTests.StartTapiStandIn("7;Leitung 201;201\n8;Leitung 202;202\n");
             int sipPort = ClientTests.FreePort();
             var sipp = Process.Start(new ProcessStartInfo("sipp", $"-sf {Path.Combine(SipChannelTests.Stubs(), "sipp", "registrar.xml")} -i 127.0.0.1 -p {sipPort} -nostdin") { UseShellExecute = false, RedirectStandardOutput = true });
