@@ -668,7 +668,7 @@ namespace selvoTra.OnCall.Client
             CopyDataButton.Size = new Size(33, 33);
             CopyDataButton.TabIndex = 24;
             CopyDataButton.UseVisualStyleBackColor = false;
-            CopyDataButton.Visible = false;
+            CopyDataButton.Visible = true;
             CopyDataButton.Click += new EventHandler(CopyDataButton_Click);
             // 
             // pnlErrorInfo
