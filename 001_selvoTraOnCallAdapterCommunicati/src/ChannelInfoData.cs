@@ -32,5 +32,13 @@ namespace selvoTra.OnCall.Adapter.Communication
         public string PhoneNumberCalled { get; set; }
         public bool ElementInCache { get; set; }
         public bool HandledAsInternalCall { get; set; }
+
+        internal static LoggingCallEventData Of(ICallStatusData call) => new LoggingCallEventData
+        {
+            CallStatus = call.EventType,
+            LineName = call.LineName,
+            PhoneNumberCaller = call.CallFrom.Number,
+            PhoneNumberCalled = call.CallTo.Number
+        };
     }
 }

@@ -91,13 +91,7 @@ namespace selvoTra.OnCall.Adapter.Communication
             else
                 OnCallUpdated?.Invoke(this, data);
 
-            OnLogCallEvent?.Invoke(this, new LoggingCallEventData
-            {
-                CallStatus = status,
-                LineName = data.LineName,
-                PhoneNumberCaller = call.From,
-                PhoneNumberCalled = call.To
-            });
+            OnLogCallEvent?.Invoke(this, LoggingCallEventData.Of(data));
         }
     }
 }

@@ -102,13 +102,7 @@ namespace selvoTra.OnCall.Adapter.Communication
             else
                 OnCallUpdated?.Invoke(this, data);
 
-            OnLogCallEvent?.Invoke(this, new LoggingCallEventData
-            {
-                CallStatus = status,
-                LineName = data.LineName,
-                PhoneNumberCaller = call.CallerID,
-                PhoneNumberCalled = call.CalledID
-            });
+            OnLogCallEvent?.Invoke(this, LoggingCallEventData.Of(data));
         }
     }
 }
