@@ -3,6 +3,7 @@ using selvoTra.Shared.Communication.Interfaces;
 using selvoTra.Shared.Interfaces;
 using SipStack;
 using System;
+using System.Threading;
 
 namespace selvoTra.OnCall.Adapter.Communication
 {
@@ -20,6 +21,7 @@ namespace selvoTra.OnCall.Adapter.Communication
         public event EventHandler<ILoggingCallEventData> OnLogCallEvent;
 
         private SipUserAgent _agent;
+        private Timer _renewal;
 
         public SIPCommunicationChannel(ICommunicationChannelConfiguration configuration)
         {
@@ -45,6 +47,8 @@ namespace selvoTra.OnCall.Adapter.Communication
                 if (code == 200)
                 {
                     ChannelStatus = ChannelStatusEnum.Connected;
+                    _renewal?.Dispose();
+                    _renewal = new Timer(RenewRegistration, _agent, _agent.Expires * 500, Timeout.Infinite);
                     return ChannelStatus;
                 }
                 ChannelStatus = code == 0 ? ChannelStatusEnum.FailureConnectingOrOpening : ChannelStatusEnum.FailureRegistration;
@@ -60,6 +64,7 @@ namespace selvoTra.OnCall.Adapter.Communication
 
         public ChannelStatusEnum CloseChannel()
         {
+            _renewal?.Dispose();
             if (_agent != null)
             {
                 _agent.Register(Extension, Network.Domain, Credentials.AuthID, Credentials.AuthSecret, 0);
@@ -68,6 +73,34 @@ namespace selvoTra.OnCall.Adapter.Communication
             }
             ChannelStatus = ChannelStatusEnum.Closed;
             return ChannelStatus;
+        }
+
+        /// <summary>
+        /// Renews the registration at half the time the registrar granted. A refused or unanswered
+        /// renewal fails the channel as OpenChannel does, so the client's state check re-opens it.
+        /// </summary>
+        private void RenewRegistration(object state)
+        {
+            var agent = (SipUserAgent)state;
+            int code;
+            try
+            {
+                code = agent.Register(Extension, Network.Domain, Credentials.AuthID, Credentials.AuthSecret, REGISTRATION_EXPIRES);
+            }
+            catch (Exception)
+            {
+                code = 0;
+            }
+            if (agent != _agent)
+                return;   // closed or re-opened meanwhile
+            if (code == 200)
+            {
+                _renewal.Change(agent.Expires * 500, Timeout.Infinite);
+                return;
+            }
+            ChannelStatus = code == 0 ? ChannelStatusEnum.FailureConnectingOrOpening : ChannelStatusEnum.FailureRegistration;
+            _agent = null;
+            agent.Dispose();
         }
 
         protected override void ChannelStateChanged()

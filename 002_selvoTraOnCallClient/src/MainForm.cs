@@ -40,6 +40,7 @@ namespace selvoTra.OnCall.Client
         {
             Self = this;
             ShowInTaskbar = false;
+            WindowState = FormWindowState.Minimized;
             Text = Resources.APPNAME;
             CreateHandle();
 
@@ -184,9 +185,14 @@ namespace selvoTra.OnCall.Client
             base.Dispose(disposing);
         }
 
-        protected override void SetVisibleCore(bool value)
+        /// <summary>
+        /// The window is shown once by the message loop and hidden at once, so that only the tray
+        /// icon remains (a window kept from ever showing stops Mono's timers).
+        /// </summary>
+        protected override void OnShown(EventArgs e)
         {
-            base.SetVisibleCore(false);
+            base.OnShown(e);
+            Hide();
         }
 
         private void ExitApplication()

@@ -93,6 +93,12 @@ namespace SipStack
         public int TimeoutMilliseconds { get; set; } = 3000;
 
         /// <summary>
+        /// The seconds the registrar granted to the last accepted registration (its Expires header,
+        /// else the time asked for).
+        /// </summary>
+        public int Expires { get; private set; }
+
+        /// <summary>
         /// Connects to the registrar (or the outbound proxy) at host:port.
         /// </summary>
         public SipUserAgent(string host, int port, bool tcp)
@@ -136,6 +142,8 @@ namespace SipStack
                     DigestAuthorization(challenge, "REGISTER", uri, authId, secret)));
                 response = Send(request);
             }
+            if (response?.StatusCode == 200)
+                Expires = int.TryParse(response.Header("Expires"), out int granted) ? granted : expires;
             return response?.StatusCode ?? 0;
         }
 

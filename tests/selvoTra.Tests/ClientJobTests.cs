@@ -110,6 +110,45 @@ namespace selvoTra.Tests
         }
 
         [Fact]
+        public void UnderTheMessageLoopAMissedCallsCardClosesOnItsTimeoutAndTheNumberRingsAgain()
+        {
+            int tapiPort = ChannelTests.StartTapiStandIn("7;Leitung 201;201\n");
+            using (var form = StartClient(tapiPort, c =>
+            {
+                c.Communication.Channels.RemoveAll(ch => ch.ID != 1);
+                c.CallInfoPopup.Timeouts.TimeOutOnMissing = 1;
+            }))
+            {
+                var seen = new List<int>();
+                void Await(int count)
+                {
+                    for (int i = 0; i < 100 && (int)form.Invoke(new Func<int>(() => Cards().Count())) != count; i++)
+                        System.Threading.Thread.Sleep(50);
+                    seen.Add((int)form.Invoke(new Func<int>(() => Cards().Count())));
+                }
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    try
+                    {
+                        string call = ChannelTests.Drive(tapiPort, "RING 7 030123456").Substring(3);
+                        Await(1);
+                        ChannelTests.Drive(tapiPort, "HANGUP " + call);
+                        Await(0);
+                        ChannelTests.Drive(tapiPort, "RING 7 030123456");
+                        Await(1);
+                    }
+                    finally
+                    {
+                        form.BeginInvoke(new Action(form.Close));
+                    }
+                });
+                Application.Run(form);
+                form.IncomingCallManager.StopListenChannels();
+                Assert.Equal(new[] { 1, 0, 1 }, seen);
+            }
+        }
+
+        [Fact]
         public void TheProxysRefusalIsToldAndTheLineStateFollowsTheChannels()
         {
             int tapiPort = ChannelTests.StartTapiStandIn("7;Leitung 201;201\n");

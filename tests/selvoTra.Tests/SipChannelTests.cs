@@ -57,6 +57,28 @@ namespace selvoTra.Tests
         }
 
         [Fact]
+        public void TheRegistrationIsRenewedAndItsLossFailsTheChannel()
+        {
+            int port = ClientTests.FreePort();
+            var sipp = StartSipp("registrar.xml", port);
+            var channel = Channel(port, "secret202");
+            try
+            {
+                Assert.Equal(ChannelStatusEnum.Connected, channel.OpenChannel());
+                Thread.Sleep(9000);   // the registrar grants 10 s; the renewal after 5 s went through
+                Assert.Equal(ChannelStatusEnum.Connected, channel.ChannelStatus);
+            }
+            finally
+            {
+                sipp.Kill();
+            }
+            for (int i = 0; i < 100 && channel.ChannelStatus == ChannelStatusEnum.Connected; i++)
+                Thread.Sleep(100);
+            Assert.Equal(ChannelStatusEnum.FailureConnectingOrOpening, channel.ChannelStatus);
+            channel.CloseChannel();
+        }
+
+        [Fact]
         public void InviteAndCancelReachTheChannelEvents()
         {
             int port = ClientTests.FreePort();
