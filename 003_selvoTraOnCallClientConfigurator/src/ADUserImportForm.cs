@@ -50,9 +50,9 @@ namespace selvoTra.OnCall.Client.Configurator
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             });
-            // Runs on a thread-pool thread, so the constructor returns and the form can show
-            // before the control has finished initialising.
-            Task.Run(() => this.userImportControl.Initialize());
+            // Runs on a thread-pool thread once the form is shown, so the form shows before the
+            // control has finished initialising and the control can hand its results to the UI thread.
+            this.Shown += (s, e) => Task.Run(() => this.userImportControl.Initialize());
         }
 
         protected override void Dispose(bool disposing)

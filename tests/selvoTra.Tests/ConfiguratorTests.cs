@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using selvoTra.OnCall.Adapter.Communication;
 using selvoTra.OnCall.Client.Configurator;
 using selvoTra.OnCall.Client.Configurator.Properties;
 using selvoTra.Shared.Communication;
@@ -61,6 +62,7 @@ namespace selvoTra.Tests
                 Assert.Equal("veact-secret", stored.VeactData.ClientSecret);
                 Assert.Equal("41", stored.Communication.General.PhoneCountryCode);
                 Assert.Equal(3, stored.Communication.General.LengthInternalNumbers);
+                Assert.Equal("+44201234567", new PhoneNumber().Parse("0044201234567", stored.Communication.General).Harmonized);
                 Assert.Equal("DEFAULTUSER", stored.Users.UserList.Single().AccountName);
 
                 Ui.SetText(general, "txOnCallCustomerID", "unsaved");
@@ -118,8 +120,9 @@ namespace selvoTra.Tests
                     Assert.Equal(new[] { "7", "8" }, list.Select(c => c.Extension).ToArray());
 
                     Ui.Click(channels, "CreateChannelButton_Click");
-                    Ui.SetText(channels, "cmbChannelType", Resource("TEXT_CHANNELTYPE_VOIP"));
-                    Ui.SetText(channels, "txID", "3");
+                    var type = Ui.Field<ComboBox>(channels, "cmbChannelType");
+                    type.SelectedIndex = type.Items.IndexOf(Resource("TEXT_CHANNELTYPE_VOIP"));
+                    Assert.Equal("3", Ui.Field<TextBox>(channels, "txID").Text);
                     Ui.SetText(channels, "txChannelName", "SIP 202");
                     Ui.SetText(channels, "txChannelExtension", "202");
                     Ui.SetText(channels, "txCredentialUsername", "202");
@@ -146,6 +149,17 @@ namespace selvoTra.Tests
                     Ui.SetText(users, "txUsername", @"PRAXIS\bernd");
                     Ui.Click(users, "RefreshChannelListButton_Click");
                     Ui.Click(users, "SaveButton_Click");
+                    Ui.Click(users, "CreateUserButton_Click");
+                    Ui.SetText(users, "txUsername", "DEFAULTUSER");
+                    Ui.Click(users, "SaveButton_Click");
+
+                    users.GetType().GetMethod("LoadFieldData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(users, new object[] { "DEFAULTUSER" });
+                    Assert.False(Ui.Field<TextBox>(users, "txUsername").Enabled);
+                    Ui.Field<CheckBox>(users, "chkBlocked").Checked = true;
+                    Ui.Click(users, "CancelButton_Click");
+                    Assert.Equal("", Ui.Field<TextBox>(users, "txUsername").Text);
+                    Assert.True(Ui.Field<TextBox>(users, "txUsername").Enabled);
+                    Assert.False(Ui.Field<Button>(users, "SaveButton").Enabled);
 
                     Ui.Click(form, "SaveConfigButton_Click");
                 }
@@ -157,6 +171,7 @@ namespace selvoTra.Tests
                 Assert.False(anna.AllChannels);
                 Assert.Equal(new List<int> { 3 }, anna.Channels);
                 Assert.True(stored.Users.UserList.Single(u => u.AccountName == @"PRAXIS\bernd").AllChannels);
+                Assert.False(stored.Users.UserList.Single(u => u.AccountName == "DEFAULTUSER").Blocked);
             }
             finally
             {
@@ -171,7 +186,7 @@ namespace selvoTra.Tests
             using (var dialog = new ADUserImportForm())
             {
                 dialog.Show();
-                ClientTests.WaitFor(() => { lock (Ui.MessageBoxTexts) return Ui.MessageBoxTexts.Any(t => t.Contains("Root-Verzeichnis")); });
+                WaitForMessage("Das Root-Verzeichnis konnte nicht ermittelt werden.");
             }
         }
     }

@@ -45,7 +45,8 @@ namespace selvoTra.Tests
         public static void SetText(object owner, string control, string text) => Field<Control>(owner, control).Text = text;
 
         /// <summary>
-        /// Starts answering message boxes on the UI thread and forgets the texts seen before.
+        /// Starts answering message boxes on the UI thread and forgets the texts seen before; the
+        /// text of a box shown from another thread is marked.
         /// </summary>
         public static void AnswerMessageBoxes(DialogResult answer)
         {
@@ -60,7 +61,7 @@ namespace selvoTra.Tests
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     lock (MessageBoxTexts)
-                        MessageBoxTexts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
+                        MessageBoxTexts.Add((box.InvokeRequired ? "(off the UI thread) " : "") + (string)box.GetType().GetField("msgbox_text", All).GetValue(box));
                     box.DialogResult = Answer;
                     box.Close();
                 }

@@ -67,21 +67,19 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             }
             catch (Exception)
             {
-                // The label may only be set on the UI thread, so off-thread calls are marshalled.
-                if (this.InvokeRequired)
-                {
-                    this.BeginInvoke(new MethodInvoker(() =>
-                    {
-                        lbStatus.Text = "AD-Root nicht gefunden.";
-                    }));
-                }
-                else
+                MethodInvoker report = () =>
                 {
                     lbStatus.Text = "AD-Root nicht gefunden.";
-                }
-                MessageBox.Show("Das Root-Verzeichnis konnte nicht ermittelt werden.", "Fehler",
-                                MessageBoxButtons.OK,
-                                MessageBoxIcon.Warning);
+                    MessageBox.Show("Das Root-Verzeichnis konnte nicht ermittelt werden.", "Fehler",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning);
+                };
+                // The label and the message may only be used on the UI thread, so off-thread calls
+                // are marshalled.
+                if (this.InvokeRequired)
+                    this.BeginInvoke(report);
+                else
+                    report();
             }
         }
 

@@ -576,6 +576,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			this.cmbChannelType.Size = new System.Drawing.Size(92, 21);
 			this.cmbChannelType.TabIndex = 1;
 			this.cmbChannelType.TextChanged += new System.EventHandler(this.cmbChannelType_TextChanged);
+			this.cmbChannelType.SelectedIndexChanged += new System.EventHandler(this.cmbChannelType_TextChanged);
 			// 
 			// label2
 			// 

@@ -72,7 +72,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
                 // "00" also starts with "0".
                 GeneralConfiguration.HarmonizeRules.Add(new PhoneHarmonizeRule
                 {
-                    Priority = 2, Code = "00", Command = "+{Param.PhoneCountryCode}"});
+                    Priority = 2, Code = "00", Command = "+"});
                 GeneralConfiguration.HarmonizeRules.Add(new PhoneHarmonizeRule
                 {
                     Priority = 3, Code = "0", Command = "+{Param.PhoneCountryCode}"});

@@ -138,7 +138,9 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
-            ;
+            ClearFields();
+            SaveButton.Enabled = false;
+            CancelButton.Enabled = false;
         }
 
         private void CreateUserButton_Click(object sender, EventArgs e)
@@ -265,6 +267,8 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
         protected void ClearFields()
         {
             txUsername.Text = string.Empty;
+            // LoadFieldData locks the name of DEFAULTUSER; a cleared form takes a new name again.
+            txUsername.Enabled = true;
             chkBlocked.Checked = false;
             chkAllChannels.Checked = false;
         }
