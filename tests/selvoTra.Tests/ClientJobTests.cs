@@ -120,11 +120,12 @@ namespace selvoTra.Tests
             }))
             {
                 var seen = new List<int>();
+                int CardCount() => (int)form.Invoke(new Func<int>(() => Cards().Count()));
                 void Await(int count)
                 {
-                    for (int i = 0; i < 100 && (int)form.Invoke(new Func<int>(() => Cards().Count())) != count; i++)
+                    for (int i = 0; i < 100 && CardCount() != count; i++)
                         System.Threading.Thread.Sleep(50);
-                    seen.Add((int)form.Invoke(new Func<int>(() => Cards().Count())));
+                    seen.Add(CardCount());
                 }
                 System.Threading.Tasks.Task.Run(() =>
                 {
