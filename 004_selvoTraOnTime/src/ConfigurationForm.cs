@@ -103,7 +103,8 @@ namespace selvoTra.OnTime
 					break;
 
 				case DialogModusEnum.Shopping:
-					tabMain.TabPages.Remove(tpRegistration);
+					// The registration tab goes after the others are shown: removing the only
+					// page, or the shown one, while it holds the focus fails under Mono.
 					if (!tabMain.TabPages.Contains(tpShopping))
 					{
 						tabMain.TabPages.Add(tpShopping);
@@ -114,10 +115,10 @@ namespace selvoTra.OnTime
 						tabMain.TabPages.Add(tpConfiguration);
 					}
 					tabMain.SelectTab(tpShopping);
+					tabMain.TabPages.Remove(tpRegistration);
 					break;
 
 				default:
-					tabMain.TabPages.Remove(tpRegistration);
 					if (!tabMain.TabPages.Contains(tpConfiguration))
 					{
 						tabMain.TabPages.Add(tpConfiguration);
@@ -128,6 +129,7 @@ namespace selvoTra.OnTime
 						panelOrderProducts.RefreshProduktItems();
 					}
 					tabMain.SelectTab(tpConfiguration);
+					tabMain.TabPages.Remove(tpRegistration);
 					break;
 			}
 		}

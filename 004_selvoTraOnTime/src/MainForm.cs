@@ -34,6 +34,7 @@ namespace selvoTra.OnTime
         public MainForm()
         {
             ShowInTaskbar = false;
+            WindowState = FormWindowState.Minimized;
             Text = Resources.APPNAME;
             CreateHandle();
 
@@ -56,22 +57,23 @@ namespace selvoTra.OnTime
                 {
                     case NoConfigDialogResultEnum.Configuration:
                         ShowConfiguration(DialogModusEnum.Configuration);
-                        break;
+                        return;
                     case NoConfigDialogResultEnum.Registration:
                         ShowConfiguration(DialogModusEnum.Registration);
-                        break;
+                        return;
                     case NoConfigDialogResultEnum.Testing:
                         ConfigManager.LoadSettings();
                         break;
                 }
             }
-            ApplySettings();
+            ApplySettings(true);
         }
 
         /// <summary>
-        /// Hands the credentials to the service, registers the hotkey and shows the service state.
+        /// Hands the credentials to the service, registers the hotkey and shows the service state;
+        /// at the start, unverified credentials open the settings after the warning.
         /// </summary>
-        private void ApplySettings()
+        private void ApplySettings(bool atStart = false)
         {
             ServiceManager.CustomerID = ConfigManager.Settings.CustomerID;
             ServiceManager.LicenseCode = ConfigManager.Settings.LicenseCode;
@@ -102,6 +104,8 @@ namespace selvoTra.OnTime
             if (ServiceManager.CurrentCustomerState != VerifyResultStateEnum.Verified)
             {
                 MessageBox.Show(Resources.MSG_WARN_NOCONFIGURATION, Resources.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (atStart)
+                    ShowConfiguration(DialogModusEnum.Configuration);
             }
         }
 
@@ -164,9 +168,14 @@ namespace selvoTra.OnTime
             base.WndProc(ref m);
         }
 
-        protected override void SetVisibleCore(bool value)
+        /// <summary>
+        /// The window is shown once by the message loop and hidden at once, so that only the tray
+        /// icon remains (a window kept from ever showing leaves Mono's timers spinning).
+        /// </summary>
+        protected override void OnShown(EventArgs e)
         {
-            base.SetVisibleCore(false);
+            base.OnShown(e);
+            Hide();
         }
 
         private void ExitApplication()

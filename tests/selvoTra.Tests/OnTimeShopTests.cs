@@ -45,6 +45,7 @@ namespace selvoTra.Tests
 
             var order = Ui.Field<UserControl>(wizard, "panelOrderStarterpack");
             Assert.True(order.Visible);
+            Assert.Equal(wizard.PointToScreen(order.Location), order.PointToScreen(System.Drawing.Point.Empty));
             ClientTests.WaitFor(() => Ui.Field<System.Collections.IList>(order, "ProductList") != null);
             Ui.Field<CheckBox>(order, "chkAGB").Checked = true;
             Ui.Field<CheckBox>(order, "chkOrderStarterPack").Checked = true;
@@ -70,6 +71,11 @@ namespace selvoTra.Tests
 
                     Ui.Click(status, "linkSendWelcomeMail_LinkClicked");
                     Assert.Contains(OnTimeTests.Resource("MSG_INFO_WELCOMEMAILSENT"), Ui.MessageBoxTexts);
+
+                    // Closing leaves the registration tab, which holds the focus, for the configuration.
+                    Ui.Field<Button>(status, "CloseButton").Select();
+                    Ui.Click(status, "CloseButton_Click");
+                    Assert.Same(Ui.Field<TabPage>(window, "tpConfiguration"), Ui.Field<TabControl>(window, "tabMain").SelectedTab);
                 }
                 using (var window = OpenSettings(form, DialogModusEnum.Registration))
                 {
@@ -88,11 +94,11 @@ namespace selvoTra.Tests
         }
 
         [Fact]
-        public void TheShopListsTheServicesProductsAndShowsTheUnpaidOrder()
+        public void TheShopListsTheServicesProductsOnceAndShowsTheUnpaidOrder()
         {
+            // Without a licence code the shopping tab is hidden first and added again, with a second load.
             var settings = new ConfigurationManager();
             settings.Settings.CustomerID = "4711";
-            settings.Settings.LicenseCode = "DEMO-LICENSE";
             settings.StoreSettings();
             using (var form = new MainForm())
             using (var window = OpenSettings(form, DialogModusEnum.Shopping))
@@ -100,6 +106,12 @@ namespace selvoTra.Tests
                 var shop = Ui.Field<ProductsOrderPanel>(window, "panelOrderProducts");
                 var items = Ui.Field<Panel>(shop, "panelProductItems");
                 ClientTests.WaitFor(() => items.Controls.Count == 2);
+                for (int i = 0; i < 25; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(2, items.Controls.Count);
                 var item = items.Controls.OfType<ProductItemControl>().Single(p => p.ProductDetails.ProductCode == "SMS-100");
                 item.OrderChecked = true;
                 Ui.Click(shop, "OrderButton_Click");

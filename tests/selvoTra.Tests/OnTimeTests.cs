@@ -82,6 +82,29 @@ namespace selvoTra.Tests
         }
 
         [Fact]
+        public void AnUnverifiedStartWarnsAndThenOpensTheSettingsOnce()
+        {
+            var settings = new ConfigurationManager();
+            settings.Settings.CustomerID = "4711";
+            settings.Settings.LicenseCode = "DEMO-LICENSE";
+            settings.StoreSettings();
+            var opened = new System.Collections.Generic.HashSet<Form>();
+            Ui.FormHandler = f => { if (f is ConfigurationForm && f.Visible && opened.Add(f)) f.BeginInvoke((Action)f.Close); };
+            try
+            {
+                using (new MainForm())
+                {
+                    Assert.Single(opened);
+                    Assert.Equal(2, Ui.MessageBoxTexts.Count(t => t == Resource("MSG_WARN_NOCONFIGURATION")));
+                }
+            }
+            finally
+            {
+                Ui.FormHandler = f => { };
+            }
+        }
+
+        [Fact]
         public void SendingResolvesSmartTagsChecksTheRecipientAndShowsTheServicesRefusal()
         {
             var settings = new ConfigurationManager();
@@ -91,8 +114,11 @@ namespace selvoTra.Tests
             settings.Settings.Messages.Items.Add(new MessageItem { ID = 2, DisplayName = "Kaputt", MessageText = "Bis {MORGEN}" });
             Assert.True(settings.StoreSettings());
 
+            // The unverified start opens the settings; they are closed as they come.
+            Ui.FormHandler = f => { if (f is ConfigurationForm && f.Visible) f.BeginInvoke((Action)f.Close); };
             using (var form = new MainForm())
             {
+                Ui.FormHandler = f => { };
                 Assert.False(form.ConfigManager.RunDemoMode);
                 Clipboard.SetText(" 0171 1234567 ");
                 var popup = OpenPopup(form);

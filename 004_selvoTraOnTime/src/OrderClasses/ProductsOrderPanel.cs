@@ -47,9 +47,15 @@ namespace selvoTra.OnTime.OrderClasses
 
         public void LoadProductsFromServer()
         {
-            // The answer is handed over with BeginInvoke, which needs the window handle; the panel
-            // may not be shown yet.
-            _ = Handle;
+            // The answer is handed over with BeginInvoke, which needs the window handle; a panel
+            // without one loads once it gets it inside its parent.
+            if (!this.IsHandleCreated)
+            {
+                EventHandler load = null;
+                load = (s, e) => { this.HandleCreated -= load; this.LoadProductsFromServer(); };
+                this.HandleCreated += load;
+                return;
+            }
             // Fetches the products off the UI thread and marshals the result back with
             // BeginInvoke, because controls may only be touched on the thread that created them.
             Task.Run(() =>
@@ -60,6 +66,8 @@ namespace selvoTra.OnTime.OrderClasses
                     this.BeginInvoke(new MethodInvoker(() =>
                         {
                             this.ProductList = prodList;
+                            // A load started again before the first answered replaces its items.
+                            this.panelProductItems.Controls.Clear();
 
                             // Controls are added cheapest first; ProductList itself keeps the
                             // order the server returned.

@@ -26,9 +26,15 @@ namespace selvoTra.OnTime.Registration
 
         public void LoadProductsFromServer()
         {
-            // The answer is handed over with BeginInvoke, which needs the window handle; the panel
-            // may not be shown yet.
-            _ = Handle;
+            // The answer is handed over with BeginInvoke, which needs the window handle; a panel
+            // without one loads once it gets it inside its parent.
+            if (!IsHandleCreated)
+            {
+                EventHandler load = null;
+                load = (s, e) => { HandleCreated -= load; LoadProductsFromServer(); };
+                HandleCreated += load;
+                return;
+            }
             // The server call runs off the UI thread so the panel stays responsive; BeginInvoke
             // moves the result back, since controls may only be touched on the UI thread.
             Task.Run
