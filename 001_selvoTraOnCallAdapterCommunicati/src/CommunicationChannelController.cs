@@ -225,8 +225,8 @@ namespace selvoTra.OnCall.Adapter.Communication
 
         public void ReOpenChannels()
         {
-            // CloseChannels only queues the closes before it returns, so the reopen can start
-            // while closes are still running.
+            // CloseChannels returns once every close has finished, so the reopen starts on closed
+            // channels.
             CloseChannels();
             OpenChannels();
         }
@@ -236,9 +236,10 @@ namespace selvoTra.OnCall.Adapter.Communication
         /// </summary>
         public void CloseChannels()
         {
+            List<Task> closes = new List<Task>();
             foreach (ICommunicationChannel channel in _commChannels)
             {
-                Task.Run(() => {
+                closes.Add(Task.Run(() => {
                     try
                     {
                         channel.CloseChannel();
@@ -247,11 +248,11 @@ namespace selvoTra.OnCall.Adapter.Communication
                     {
                         _logger?.Error("CloseChannels > Error while closing Channel '" + channel.Name + "'. Error: " + ex.Message + ", " + ex.StackTrace);
                     }
-                });
+                }));
             }
-            // Shutdown is called right after queuing the closes, without waiting for them. It may
-            // run before or during each CloseChannel, and it runs even if TapiApp was never
-            // initialized.
+            // Shutdown waits for the closes, so no line is torn down under them. It runs even if
+            // TapiApp was never initialized.
+            Task.WaitAll(closes.ToArray());
             Traysoft.AddTapi.TapiApp.Shutdown();
         }
 

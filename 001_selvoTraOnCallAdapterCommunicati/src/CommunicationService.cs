@@ -100,6 +100,8 @@ namespace selvoTra.OnCall.Adapter.Communication
 
     public static class CommunicationService
     {
+        static readonly log4net.ILog _logger = log4net.LogManager.GetLogger(typeof(CommunicationService));
+
         #region public methods
 
         /// <summary>
@@ -111,9 +113,9 @@ namespace selvoTra.OnCall.Adapter.Communication
             try
             {
                 Traysoft.AddTapi.TapiApp.SerialNumber = "YOUR-ADDTAPI-SERIAL-NUMBER";
-                // Initialize must run before Lines is read. Shutdown follows at once, so the
-                // returned channels hold only names and ids and must be opened later through the
-                // controller.
+                // Initialize must run before Lines is read. Shutdown follows at once, also on an
+                // error, so the returned channels hold only names and ids and must be opened later
+                // through the controller.
                 Traysoft.AddTapi.TapiApp.Initialize("selvoTra.OnCall.Service");
 
                 List<ICommunicationChannel> result = new List<ICommunicationChannel>();
@@ -132,12 +134,16 @@ namespace selvoTra.OnCall.Adapter.Communication
                         ID = 0
                     }));
                 }
-                Traysoft.AddTapi.TapiApp.Shutdown();
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _logger?.Error("GetAllTapiLines > Error while reading the TAPI lines. Error: " + ex.Message + ", " + ex.StackTrace);
                 return null;
+            }
+            finally
+            {
+                Traysoft.AddTapi.TapiApp.Shutdown();
             }
         }
         #endregion

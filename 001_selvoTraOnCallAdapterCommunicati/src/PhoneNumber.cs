@@ -62,16 +62,13 @@ namespace selvoTra.OnCall.Adapter.Communication
             }
             // A length at or below LengthInternalNumbers counts as internal. With the default of
             // 4, "1234" is internal and "01234" is not.
-            if (phoneNumber.Length <= configuration.LengthInternalNumbers)
-            {
-                IsInternalCall = true;
-            }
+            IsInternalCall = phoneNumber.Length <= configuration.LengthInternalNumbers;
 
             // remove internal (0) with public lines
             string value = (IsInternalCall == false &&
                             configuration.PublicLinePrefix.Length > 0 &&
                             phoneNumber.StartsWith(configuration.PublicLinePrefix)) 
-                            ? phoneNumber.Substring(1) : phoneNumber;
+                            ? phoneNumber.Substring(configuration.PublicLinePrefix.Length) : phoneNumber;
 
             _logger?.Debug($"PhoneNumber.Parse > IsInternalCall: {IsInternalCall}, value after PublicLinePrefix: {value}");
 

@@ -499,6 +499,10 @@ namespace selvoTra.OnCall.Client
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -129,6 +129,7 @@ namespace selvoTra.OnCall.Client
                 catch (Exception ex)
                 {
                     _logger?.Error("Fehler bei StartListening > " + ex.Message);
+                    listener.Close();
                 }
             });
         }        
@@ -139,7 +140,16 @@ namespace selvoTra.OnCall.Client
             allDone.Set();
 
             var listener = (Socket)ar.AsyncState;
-            Socket handler = listener.EndAccept(ar);
+            Socket handler;
+            try
+            {
+                handler = listener.EndAccept(ar);
+            }
+            catch (Exception ex)
+            {
+                _logger?.Error("AcceptCallback > " + ex.Message);
+                return;
+            }
 
             var state = new StateObject();
             state.workSocket = handler;
@@ -154,7 +164,17 @@ namespace selvoTra.OnCall.Client
             var state = (StateObject)ar.AsyncState;
             Socket handler = state.workSocket;
 
-            int bytesRead = handler.EndReceive(ar);
+            int bytesRead;
+            try
+            {
+                bytesRead = handler.EndReceive(ar);
+            }
+            catch (Exception ex)
+            {
+                _logger?.Error("ReadCallback > " + ex.Message);
+                handler.Close();
+                return;
+            }
 
             if (bytesRead > 0)
             {
@@ -176,6 +196,10 @@ namespace selvoTra.OnCall.Client
                         // Send the response back to the server.
                         Send(handler, string.Concat($"{JsonConvert.SerializeObject(responseMessage)}<EOF>"));
                     }
+                    else
+                    {
+                        handler.Close();
+                    }
                     _logger?.Debug(string.Format("ReadCallback > {0} bytes gelesen, Data : {1}", content.Length, content));
                 }
                 else
@@ -184,6 +208,10 @@ namespace selvoTra.OnCall.Client
                     handler.BeginReceive(state.buffer, 0, 1024, 0,
                     new AsyncCallback(ReadCallback), state);
                 }
+            }
+            else
+            {
+                handler.Close();
             }
         }
 
@@ -201,19 +229,20 @@ namespace selvoTra.OnCall.Client
         private void SendCallback(IAsyncResult ar)
         {
             _logger?.Debug("ClientSocketListener.SendCallback >>>");
+            // Retrieve the socket from the state object.
+            Socket handler = (Socket)ar.AsyncState;
             try
             {
-                // Retrieve the socket from the state object.
-                Socket handler = (Socket)ar.AsyncState;
-
                 // Complete sending the data to the remote device.
                 handler.EndSend(ar);
+                handler.Shutdown(SocketShutdown.Both);
                 _logger?.Debug("ClientSocketListener.SendCallback ausgeführt.");
             }
             catch (Exception ex)
             {
                 _logger?.Error("SendCallback > " + ex.ToString());
             }
+            handler.Close();
             _logger?.Debug("ClientSocketListener.SendCallback <<<");
         }
 

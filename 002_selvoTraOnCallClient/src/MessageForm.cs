@@ -213,6 +213,9 @@ namespace selvoTra.OnCall.Client
         {
             // Suspending layout makes the panel lay out once, after all items are added.
             MessagesPanel.SuspendLayout();
+            // The old items are disposed, so their window handles go with them.
+            foreach (Control item in MessagesPanel.Controls.Cast<Control>().ToList())
+                item.Dispose();
             MessagesPanel.Controls.Clear();
             var messagesControls = new List<MessageItemControl>();
             // Warnings come first and then the rest, each group newest first. The AddRange order

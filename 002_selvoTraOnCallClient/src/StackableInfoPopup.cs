@@ -103,7 +103,7 @@ namespace selvoTra.OnCall.Client
         protected void InfoControl_TimesUp(object sender)
         {
             // The card is removed from the panel and the list before CallInfoItemChanged is
-            // raised. The popup is resized or hidden first.
+            // raised, and disposed after it. The popup is resized or hidden first.
             CallInfoControl infoControl = (CallInfoControl)sender;
             flowCalls.Controls.Remove(infoControl);
             var data = infoControl.CallBaseInfo;
@@ -114,6 +114,7 @@ namespace selvoTra.OnCall.Client
             }
             HandleVisibleState();
             CallInfoItemChanged?.Invoke(this, data);
+            infoControl.Dispose();
         }
 
         protected void InfoControl_OnAddToWatchlist(object sender, WatchlistDataItem e)

@@ -114,6 +114,7 @@ namespace selvoTra.OnCall.Client
             this.panelData.Name = "panelData";
             this.panelData.Size = new System.Drawing.Size(224, 344);
             this.panelData.TabIndex = 4;
+            this.panelData.Resize += new System.EventHandler(this.panelData_Resize);
             // 
             // watchlistItemTextControl1
             // 

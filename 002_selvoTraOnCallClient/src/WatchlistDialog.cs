@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using selvoTra.OnCall.Client.UserControls;
@@ -92,7 +93,11 @@ namespace selvoTra.OnCall.Client
 
         protected void ClearFields()
         {
+            // The rows go with their ticks, so the copy button goes too.
+            foreach (Control item in panelData.Controls.Cast<Control>().ToList())
+                item.Dispose();
             panelData.Controls.Clear();
+            CopyDataButton.Visible = false;
         }
 
         protected WatchlistItemControl AddDataItem(string title, string value)
@@ -149,6 +154,7 @@ namespace selvoTra.OnCall.Client
             dummyTimer.Tick += (o, args) =>
                                    {
                                        dummyTimer.Enabled = false;
+                                       dummyTimer.Dispose();
                                        item.BackColor = SystemColors.Control;
                                    };
         }

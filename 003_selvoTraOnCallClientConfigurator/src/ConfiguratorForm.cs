@@ -103,9 +103,9 @@ namespace selvoTra.OnCall.Client.Configurator
 
         private void ConfiguratorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Asks only when the client, channel or general control reports changes. No is the
-            // default button, and answering No keeps the form open.
-            if (!(this.ucClientConfig.HasModifications | this.ucCommChannels.HasModifications | this.ucCommGeneralConfig.HasModifications) || MessageBox.Show(Resources.MSG_QUEST_CANCELCHANGES, Resources.APPNAME, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.No)
+            // Asks only when the client, channel, general or user control reports changes. No is
+            // the default button, and answering No keeps the form open.
+            if (!(this.ucClientConfig.HasModifications | this.ucCommChannels.HasModifications | this.ucCommGeneralConfig.HasModifications | this.ucUserConfig.HasModifications) || MessageBox.Show(Resources.MSG_QUEST_CANCELCHANGES, Resources.APPNAME, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.No)
                 return;
             e.Cancel = true;
         }

@@ -28,6 +28,7 @@ namespace selvoTra.OnTime
         private Label lbMessage;
         private Label lbBalance;
         private Label label1;
+        private System.Timers.Timer _closeTimer;
 
         public MainForm ParentMainForm { get; set; }
         public String SelectedMessageName { get; set; }
@@ -105,14 +106,17 @@ namespace selvoTra.OnTime
 
 
         /// <summary>
-        /// PopupTimeout is in seconds, so 5 gives 5000 ms. Elapsed runs on a pool thread, so Close
-        /// is marshalled to the UI thread.
+        /// PopupTimeout is in seconds, so 5 gives 5000 ms. The timer fires once; another Send
+        /// starts the countdown anew, and closing the popup ends it. Elapsed runs on a pool
+        /// thread, so Close is marshalled to the UI thread.
         /// </summary>
         protected void SetCloseTimer()
         {
-            System.Timers.Timer timer = new System.Timers.Timer()
+            _closeTimer?.Dispose();
+            System.Timers.Timer timer = _closeTimer = new System.Timers.Timer()
             {
                 Interval = ParentMainForm.ConfigManager.Settings.PopupTimeout * 1000,
+                AutoReset = false,
                 Enabled = true
             };
 
@@ -220,6 +224,10 @@ namespace selvoTra.OnTime
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _closeTimer?.Dispose();
             }
             base.Dispose(disposing);
         }

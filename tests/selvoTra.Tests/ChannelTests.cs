@@ -33,6 +33,10 @@ namespace selvoTra.Tests
         {
             Assert.Equal("+4930123456", new PhoneNumber().Parse("0030123456", General("0")).Harmonized);
             Assert.Equal("+49123", new PhoneNumber().Parse("0123", General("0")).Harmonized);
+            var reused = new PhoneNumber();
+            Assert.True(reused.Parse("123", General("0")).IsInternalCall);
+            Assert.Equal("+4930123456", reused.Parse("0030123456", General("0")).Harmonized);
+            Assert.False(reused.IsInternalCall);
         }
 
         [Fact]

@@ -93,6 +93,10 @@ namespace selvoTra.Tests
                     Assert.Equal("B-AB 1234", plate.Value);
                     typeof(WatchlistDialog).GetMethod("DataLabel_OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(watchlist, new object[] { plate, EventArgs.Empty });
                     Assert.Equal("B-AB 1234", Clipboard.GetText());
+                    plate.Checked = true;
+                    Assert.True(Ui.Field<Button>(watchlist, "CopyDataButton").Visible);
+                    typeof(WatchlistDialog).GetMethod("ShowItemData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(watchlist, new object[] { watchlist.Items["+4930123456"] });
+                    Assert.False(Ui.Field<Button>(watchlist, "CopyDataButton").Visible);
 
                     card.PortalUrl = "no-handler-for-this://portal";
                     Ui.AnswerMessageBoxes(DialogResult.OK);
@@ -181,6 +185,43 @@ namespace selvoTra.Tests
                 {
                     form.IncomingCallManager.StopListenChannels();
                 }
+            }
+        }
+
+        [Fact]
+        public void TheClientProgramOutlivesAConnectionTheServerResets()
+        {
+            int port = ClientTests.FreePort();
+            ChannelTests.StartTapiStandIn("7;Leitung 201;201\n");
+            // The program runs from the build folder, beside its configuration.
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            ClientTests.WriteClientConfiguration(c =>
+            {
+                c.Users.UserList.Add(new UserConfiguration { AccountName = "DEFAULTUSER", AllChannels = true, Channels = new List<int>() });
+                c.LocalServer.Enabled = true;
+                c.LocalServer.ClientIPAddress = "127.0.0.1";
+                c.LocalServer.ServerPort = port;
+            }).StoreConfigurationToFile(Path.Combine(folder, "Client.Configuration.json"));
+            var client = Process.Start(new ProcessStartInfo("mono", Path.Combine(folder, "selvoTra.OnCall.Client.exe")) { UseShellExecute = false });
+            try
+            {
+                TcpClient reset = null;
+                for (int i = 0; i < 150 && reset == null; i++)
+                {
+                    try { reset = new TcpClient("127.0.0.1", port); }
+                    catch (SocketException) { System.Threading.Thread.Sleep(100); }
+                }
+                reset.GetStream().Write(new byte[] { (byte)'{' }, 0, 1);
+                System.Threading.Thread.Sleep(300);
+                reset.Client.LingerState = new LingerOption(true, 0);
+                reset.Client.Close();
+                System.Threading.Thread.Sleep(1500);
+                Assert.False(client.HasExited);
+            }
+            finally
+            {
+                if (!client.HasExited)
+                    client.Kill();
             }
         }
 

@@ -88,17 +88,27 @@ namespace selvoTra.Tests
             });
             using (var form = new MainForm())
             {
-                string text = "Werkstatt ruft zurück " + Guid.NewGuid();
-                var message = new MessageObject { ID = Guid.NewGuid(), MessageType = MessageTypes.MessageInfo, Data = text };
-                System.Threading.Thread.Sleep(300);
-                using (var client = new TcpClient("127.0.0.1", port))
+                MessageItemControl Push(string text)
                 {
-                    byte[] data = Encoding.GetEncoding("ISO-8859-1").GetBytes(JsonConvert.SerializeObject(message) + "<EOF>");
-                    client.GetStream().Write(data, 0, data.Length);
-                    WaitFor(() => Application.OpenForms.OfType<MessageForm>()
-                        .Any(f => f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
-                            .OfType<MessageItemControl>().Any(m => m.MessageData.MessageText == text)));
+                    var message = new MessageObject { ID = Guid.NewGuid(), MessageType = MessageTypes.MessageInfo, Data = text };
+                    using (var client = new TcpClient("127.0.0.1", port))
+                    {
+                        byte[] data = Encoding.GetEncoding("ISO-8859-1").GetBytes(JsonConvert.SerializeObject(message) + "<EOF>");
+                        client.GetStream().Write(data, 0, data.Length);
+                        WaitFor(() => Application.OpenForms.OfType<MessageForm>()
+                            .Any(f => f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
+                                .OfType<MessageItemControl>().Any(m => m.MessageData.MessageText == text)));
+                        // a message without an answer ends its connection
+                        client.GetStream().ReadTimeout = 2000;
+                        Assert.Equal(0, client.GetStream().Read(data, 0, data.Length));
+                    }
+                    return Application.OpenForms.OfType<MessageForm>().SelectMany(f => f.Controls.Cast<Control>()).SelectMany(c => c.Controls.Cast<Control>())
+                        .OfType<MessageItemControl>().Single(m => m.MessageData.MessageText == text);
                 }
+                System.Threading.Thread.Sleep(300);
+                var first = Push("Werkstatt ruft zurück " + Guid.NewGuid());
+                Push("Teile sind da " + Guid.NewGuid());
+                Assert.True(first.IsDisposed);
                 var window = Application.OpenForms.OfType<MessageForm>().Single(f => f.Visible);
                 Assert.True(window.Visible);
                 foreach (var item in window.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<MessageItemControl>().ToList())

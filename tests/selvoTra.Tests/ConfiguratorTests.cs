@@ -75,6 +75,16 @@ namespace selvoTra.Tests
                 form.Close();
                 Assert.Contains(Resource("MSG_QUEST_CANCELCHANGES"), Ui.MessageBoxTexts);
                 Assert.False(form.IsDisposed);
+
+                Ui.Click(form, "ReloadConfigButton_Click");
+                var users = Ui.Field<UserControl>(form, "ucUserConfig");
+                Ui.Click(users, "CreateUserButton_Click");
+                Ui.SetText(users, "txUsername", @"PRAXIS\carla");
+                Ui.Click(users, "SaveButton_Click");
+                Ui.AnswerMessageBoxes(DialogResult.No);
+                form.Close();
+                Assert.Contains(Resource("MSG_QUEST_CANCELCHANGES"), Ui.MessageBoxTexts);
+                Assert.False(form.IsDisposed);
             }
         }
 
@@ -138,6 +148,15 @@ namespace selvoTra.Tests
                     Ui.Click(channels, "SaveChannelButton_Click");
                     Assert.Equal(CommunicationChannelTypeEnum.VOIP, list.Single(c => c.ID == 3).ChannelType);
 
+                    var loadData = channels.GetType().GetMethod("LoadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    loadData.Invoke(channels, new object[] { list.Single(c => c.ID == 1) });
+                    type.SelectedIndex = type.Items.IndexOf(Resource("TEXT_CHANNELTYPE_MAIL"));
+                    Assert.Equal("1", Ui.Field<TextBox>(channels, "txID").Text);
+                    Ui.Click(channels, "SaveChannelButton_Click");
+                    Assert.Equal(3, list.Count);
+                    loadData.Invoke(channels, new object[] { list.Single(c => c.ID == 1) });
+                    Assert.Equal(Resource("TEXT_CHANNELTYPE_MAIL"), type.Text);
+
                     var users = Ui.Field<UserControl>(form, "ucUserConfig");
                     Ui.Click(users, "CreateUserButton_Click");
                     Ui.SetText(users, "txUsername", @"PRAXIS\anna");
@@ -145,6 +164,7 @@ namespace selvoTra.Tests
                     var channelBox = Ui.Field<ListView>(users, "lvChannels");
                     channelBox.Items.Cast<ListViewItem>().First(i => i.Text.Contains("SIP 202") || i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "SIP 202")).Checked = true;
                     Ui.Click(users, "SaveButton_Click");
+                    Assert.Empty(channelBox.CheckedItems);
                     Ui.Click(users, "CreateUserButton_Click");
                     Ui.SetText(users, "txUsername", @"PRAXIS\bernd");
                     Ui.Click(users, "RefreshChannelListButton_Click");

@@ -82,6 +82,19 @@ namespace selvoTra.Tests
                     var wizard = Ui.Field<UserControl>(window, "panelRegistrationWizzard");
                     Register(wizard, email);
                     Assert.Contains(OnTimeTests.Resource("MSG_ERROR_EMAILALREADYREGISTERED"), Ui.MessageBoxTexts);
+                }
+                using (var window = OpenSettings(form, DialogModusEnum.Registration))
+                {
+                    // A retry after the failed order starts without the last run's close button.
+                    var wizard = Ui.Field<UserControl>(window, "panelRegistrationWizzard");
+                    Register(wizard, "b" + email);
+                    var close = Ui.Field<Button>(Ui.Field<UserControl>(wizard, "panelRegistrationStatus"), "CloseButton");
+                    Assert.True(close.Visible);
+                    Ui.Click(wizard, "PreviousButton_Click");
+                    Ui.AnswerMessageBoxes(DialogResult.Yes);
+                    Ui.Click(Ui.Field<UserControl>(wizard, "panelOrderStarterpack"), "OrderButton_Click");
+                    Assert.Contains(OnTimeTests.Resource("MSG_ERROR_EMAILALREADYREGISTERED"), Ui.MessageBoxTexts);
+                    Assert.False(close.Visible);
 
                     bool cancelled = false;
                     wizard.GetType().GetEvent("RegistrationCancelled").AddEventHandler(wizard, (EventHandler)((s, e) => cancelled = true));

@@ -87,10 +87,13 @@ namespace selvoTra.Tests
             Assert.Equal(ApdaterStatus.ACTIVE, veact.Status);
             Assert.True(veact.CheckDatahubAccessability().Success);
             Assert.True(veact.CheckAccountServerAccessability().Success);
+            Assert.Equal(ApdaterStatus.ACTIVE, veact.Status);
 
             var wrong = new VeactAdapter { VeactClientID = "oncall-demo.ORG1", VeactClientSecret = "guessed", VeactOrganizationID = "ORG1" };
             Assert.False(wrong.VerifyAccountData().CheckAccountResult);
             Assert.Contains(ErrorCodesEnum.VEACT_GETTOKENRESPONSE_UNAUTHORIZED, wrong.TokenErrors.Codes);
+            wrong.VeactClientSecret = "demo-secret";
+            Assert.True(wrong.VerifyAccountData().CheckAccountResult);
         }
 
         [Fact]

@@ -53,7 +53,8 @@ namespace selvoTra.Tests
         [Fact]
         public void MissingOrEmptyFileGivesWhatTheLoaderPromises()
         {
-            Assert.Null(ConfigurationManager.LoadConfigurationFromFile(Path.Combine(Path.GetTempPath(), "none", "x.json"), true));
+            Assert.NotNull(ConfigurationManager.LoadConfigurationFromFile(Path.Combine(Path.GetTempPath(), "none", "x.json"), true).Communication);
+            Assert.Null(ConfigurationManager.LoadConfigurationFromFile(Path.Combine(Path.GetTempPath(), "none", "x.json")));
             Assert.Null(ConfigurationManager.LoadConfigurationFromFile(TempFile("")));
             Assert.NotNull(ConfigurationManager.LoadConfigurationFromFile(TempFile(""), true).Communication);
         }

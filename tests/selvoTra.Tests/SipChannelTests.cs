@@ -47,6 +47,15 @@ namespace selvoTra.Tests
                 var channel = Channel(port, "secret202");
                 Assert.Equal(ChannelStatusEnum.Connected, channel.OpenChannel());
                 Assert.Equal(ChannelStatusEnum.Closed, channel.CloseChannel());
+                // Through the controller, a reopen and a close are done when they return.
+                var controller = new CommunicationChannelController();
+                controller.AddChannel(channel);
+                controller.ReOpenChannels();
+                for (int i = 0; i < 50 && channel.ChannelStatus != ChannelStatusEnum.Connected; i++)
+                    Thread.Sleep(20);
+                Assert.Equal(ChannelStatusEnum.Connected, channel.ChannelStatus);
+                controller.CloseChannels();
+                Assert.Equal(ChannelStatusEnum.Closed, channel.ChannelStatus);
                 Assert.Equal(ChannelStatusEnum.FailureRegistration, Channel(port, "wrong").OpenChannel());
             }
             finally

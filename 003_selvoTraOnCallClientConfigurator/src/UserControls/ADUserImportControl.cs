@@ -56,7 +56,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 
             try
             {
-                var adRoot = new DirectoryEntry("LDAP://RootDSE");
+                using var adRoot = new DirectoryEntry("LDAP://RootDSE");
                 string domain = "LDAP://" + adRoot.Properties["defaultNamingContext"][0].ToString();
 
                 // Assigning the text raises TextChanged, which re-enables the connect button
@@ -91,11 +91,11 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             try
             {
                 // With no user name or password, the bind uses the current Windows credentials.
-                DirectoryEntry dirEntry = new DirectoryEntry(txDomain.Text,
+                using DirectoryEntry dirEntry = new DirectoryEntry(txDomain.Text,
                                                               null,
                                                               null,
                                                               AuthenticationTypes.Secure);
-                DirectorySearcher dirSearch = new DirectorySearcher(dirEntry);
+                using DirectorySearcher dirSearch = new DirectorySearcher(dirEntry);
                 // A nonzero page size makes the searcher fetch results page by page, so more
                 // entries come back than one server page holds.
                 dirSearch.PageSize = 1000;
@@ -103,8 +103,10 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
                 // contacts out of the result.
                 dirSearch.Filter = "(&(objectCategory=person)(objectClass=user))";
 
-                // Load all User from AD with Infos
-                foreach (SearchResult item in dirSearch.FindAll())
+                // Load all User from AD with Infos; a new read replaces the users of the last one
+                _importedUser.Clear();
+                using SearchResultCollection results = dirSearch.FindAll();
+                foreach (SearchResult item in results)
                 {
                     string upn = string.Empty;
                     string dn = string.Empty;

@@ -44,11 +44,13 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 						// comparisons.
 						if (channel.Credentials != null)
 						{
-							ret |= !txNetworkDomain.Text.Equals(channel.Network?.Domain);
+							ret |= !txNetworkDomain.Text.Equals(channel.Network?.Domain ?? String.Empty);
 							ret |= !txCredentialUsername.Text.Equals(channel.Credentials.AuthID);
 							ret |= !txCredentialPassword.Text.Equals(channel.Credentials.AuthSecret);
 							ret |= !chkNetworkProxy.Checked.Equals(channel.Network?.UseProxy ?? false);
-							ret |= !txNetworkProxyAddress.Text.Equals(channel.Network?.ProxyAddress);
+							ret |= !txNetworkProxyAddress.Text.Equals(channel.Network?.ProxyAddress ?? String.Empty);
+							ret |= channel.Network != null && !txNetworkPort.Text.Equals(channel.Network.RemotePort.ToString());
+							ret |= optNetworkTCP.Checked != (channel.Network?.Protocol == NetworkProtocolEnum.TCP);
 						}
 						ret |= !chkIgnoreChannel.Checked.Equals(channel.IgnoreChannel);
 					}
@@ -160,8 +162,8 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 		protected void LoadData(ICommunicationChannelConfiguration channelConfiguration)
 		{
 			_currentChannelID = channelConfiguration.ID;
-			// The type is set before the ID field because the type change handler writes a
-			// suggested new ID into txID. The stored ID assigned afterwards replaces it.
+			// The channel ID is kept first, so the type change handler suggests no new ID into
+			// txID. The stored ID is assigned after the type.
 			switch (channelConfiguration.ChannelType)
 			{
 				case CommunicationChannelTypeEnum.VOIP:
@@ -288,8 +290,9 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			{
 				var ID = _channelList.OrderByDescending(c => c.ID).FirstOrDefault()?.ID ?? 0;
 				// Proposes the next free ID as one above the highest in use, e.g. IDs 1, 2 and 5
-				// give 6, and 1 on an empty list.
-				txID.Text = (++ID).ToString();
+				// give 6, and 1 on an empty list. A loaded channel keeps its stored ID.
+				if (_currentChannelID == 0)
+					txID.Text = (++ID).ToString();
 
 				switch (cmbChannelType.Text.ToUpper())
 				{
@@ -333,6 +336,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 					t.Tick += new EventHandler((object o, EventArgs args) =>
 					{
 						(o as Timer).Enabled = false;
+						(o as Timer).Dispose();
 						var item = listItem.SubItems[6];
 						item.Text = Resources.TEXT_FUNC_REMOVE;
 						item.Font = new Font(item.Font, FontStyle.Underline);
@@ -569,7 +573,8 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			this.cmbChannelType.Items.AddRange(new object[] {
 			"-bitte wählen-",
 			"VoIP",
-			"TAPI"});
+			"TAPI",
+			"Mail"});
 			this.cmbChannelType.Location = new System.Drawing.Point(76, 6);
 			this.cmbChannelType.Margin = new System.Windows.Forms.Padding(2);
 			this.cmbChannelType.Name = "cmbChannelType";

@@ -37,6 +37,10 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
         protected List<UserConfiguration> _userList { get; set; }
         public UsersConfiguration UserConfiguration { get; set; }
         protected List<ICommunicationChannelConfiguration> _channelConfiguration { get; set; }
+        /// <summary>
+        /// Set by a saved or imported user, cleared when the list is loaded or stored.
+        /// </summary>
+        protected bool _userListModified { get; set; }
 
         /// <summary>
         /// Kanäle, die durch die Konfiguration bekannt gemacht werden
@@ -59,7 +63,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 
         public bool HasModifications
         {
-            get { return false; }
+            get { return _userListModified; }
         }
 
         public bool IsValid
@@ -75,6 +79,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 
         public void Initialize(IClientConfiguration configuration)
         {
+            _userListModified = false;
             UserConfiguration = configuration.Users;
             _userList = configuration.Users.UserList;
             _channelConfiguration = configuration.Communication.Channels;
@@ -95,6 +100,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             }
 
             UserConfiguration.UserList = _userList;
+            _userListModified = false;
 
             return true;
         }
@@ -131,6 +137,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             // Schutz: wenn keine Kanäle für Benutzer ausgewählt werden, Einstellung alle Kanäle
             if (user.Channels.Count == 0)
                 user.AllChannels = true;
+            _userListModified = true;
 
             RefreshUserList();
             ClearFields();
@@ -172,6 +179,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
                         Blocked = dlg.DefaultBlocked,
                         Channels = new List<int>()
                     });
+                    _userListModified = true;
                 }
             }
 
@@ -271,6 +279,10 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             txUsername.Enabled = true;
             chkBlocked.Checked = false;
             chkAllChannels.Checked = false;
+            foreach (ListViewItem item in lvChannels.Items)
+            {
+                item.Checked = false;
+            }
         }
 
         /// <summary>

@@ -79,7 +79,9 @@ namespace selvoTra.OnTime.Registration
 			this.lbStatusCreateCustomer.ImageKey = "PROGRESS";
 			// The close handlers read this field without a null check. Both close buttons become
 			// visible only in ProcessOrder, which runs only after a successful creation, so the
-			// field is set by then.
+			// field is set by then; a new run hides those of the last one.
+			this.CloseButton.Visible = false;
+			this.CloseSaveButton.Visible = false;
 			this.RegisterResponse = registrationManager.ProcessRegistration( customerData );
 
 			bool creationSuccess = false;

@@ -54,12 +54,12 @@ namespace selvoTra.Shared.Configuration
             {
                 _logger?.Debug("LoadConfiguration > Loading content from file");
 
-                // A missing file throws and lands in the catch, so even with
-                // createDefaultIfNotExist no default is built for it.
-                var storedConfig = JsonConvert.DeserializeObject<StoredConfiguration>(File.ReadAllText(fileName));
+                // A missing file is read as empty, so with createDefaultIfNotExist a default is
+                // built for it.
+                var storedConfig = JsonConvert.DeserializeObject<StoredConfiguration>(File.Exists(fileName) ? File.ReadAllText(fileName) : string.Empty);
 
-                // Only a file whose content deserializes to null reaches this branch, for example
-                // an empty file.
+                // A missing file or one whose content deserializes to null reaches this branch,
+                // for example an empty file.
                 if (storedConfig == null)
                 {
                     _logger?.Warn($"LoadConfiguration > Cannot deserialize configuration! Create default configuration = {createDefaultIfNotExist}");

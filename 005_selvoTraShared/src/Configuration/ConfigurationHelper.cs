@@ -426,9 +426,10 @@ namespace selvoTra.Shared.Configuration
         {
             try
             {
-                // "#" is added when missing, so "FFE5CC" and "#FFE5CC" give the same color. A null
-                // value throws inside the try and falls back to the default.
-                return ColorTranslator.FromHtml(value.StartsWith("#") ? value : ("#" + value));
+                // "#" is added when missing, so "FFE5CC" and "#FFE5CC" give the same color; a color
+                // name as ToHtml writes it stays as it is. A null value throws inside the try and
+                // falls back to the default.
+                return ColorTranslator.FromHtml(value.StartsWith("#") || Color.FromName(value).IsKnownColor ? value : ("#" + value));
             }
             catch (Exception)
             {

@@ -76,8 +76,8 @@ namespace selvoTra.Shared.Adapter.Veact
 
         #region METHODS
         /// <summary>
-        /// Clears only the adapter's own error list; codes already on a reused token stay and keep
-        /// HasError true.
+        /// Clears the adapter's own error list and those of a reused token, so a fetch with
+        /// corrected credentials is judged on its own answer.
         /// </summary>
         private void GetVeactToken()
         {
@@ -108,6 +108,7 @@ namespace selvoTra.Shared.Adapter.Veact
             {
                 _currentToken = new VeactToken();
             }
+            _currentToken.Errors.Codes.Clear();
 
             try
             {
@@ -178,12 +179,9 @@ namespace selvoTra.Shared.Adapter.Veact
             request.AddParameter("client_id", "YOUR_CLIENT_ID");       //nur zum testen muss ja nicht zwingend "richtig sein"
             request.AddParameter("client_secret", "YOUR_CLIENT_SECRET");    //auch zum testen
 
-            // The placeholder response is parsed into the shared token, so its fields and error
-            // codes can change after this check.
-            if (_currentToken == null)
-            {
-                _currentToken = new VeactToken();
-            }
+            // The placeholder response is parsed into a token of its own, so the cached token
+            // stays as it is.
+            var token = new VeactToken();
 
             var timer = new System.Diagnostics.Stopwatch();
             // TimeElapsed in a catch holds whatever the stopwatch measured before the exception,
@@ -194,7 +192,7 @@ namespace selvoTra.Shared.Adapter.Veact
                 IRestResponse response = client.Execute(request);
                 timer.Stop();
 
-                _currentToken.InitializeFromResponse(response.Content);
+                token.InitializeFromResponse(response.Content);
                 return new CheckServerAccessabilityResult() { Success = true, TimeElapsed = timer.ElapsedMilliseconds };
             }
             catch (WebException e)
