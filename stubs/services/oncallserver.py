@@ -67,7 +67,7 @@ def push(target, kind, args):
     if kind == "incoming":
         message_type = INCOMINGCALL
         data = json.dumps({"CallID": str(uuid.uuid4()), "CallStatus": STATUS["ringing"], "CallDirection": 1, "MessageID": str(uuid.uuid4()),
-                           "LineName": args[1] if len(args) > 1 else "", "CallFrom": number(args[0]), "CallTo": None})
+                           "LineName": args[1] if len(args) > 1 else "", "CallFrom": number(args[0]), "CallTo": number("")})
         data = json.dumps(caller_data(json.loads(data)))
     elif kind == "callupdated":
         message_type = CALLUPDATED

@@ -88,26 +88,31 @@ namespace selvoTra.Tests
             });
             using (var form = new MainForm())
             {
-                MessageItemControl Push(string text)
+                MessageItemControl Shown(string text)
                 {
-                    var message = new MessageObject { ID = Guid.NewGuid(), MessageType = MessageTypes.MessageInfo, Data = text };
-                    using (var client = new TcpClient("127.0.0.1", port))
-                    {
-                        byte[] data = Encoding.GetEncoding("ISO-8859-1").GetBytes(JsonConvert.SerializeObject(message) + "<EOF>");
-                        client.GetStream().Write(data, 0, data.Length);
-                        WaitFor(() => Application.OpenForms.OfType<MessageForm>()
-                            .Any(f => f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
-                                .OfType<MessageItemControl>().Any(m => m.MessageData.MessageText == text)));
-                        // a message without an answer ends its connection
-                        client.GetStream().ReadTimeout = 2000;
-                        Assert.Equal(0, client.GetStream().Read(data, 0, data.Length));
-                    }
+                    WaitFor(() => Application.OpenForms.OfType<MessageForm>()
+                        .Any(f => f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
+                            .OfType<MessageItemControl>().Any(m => m.MessageData.MessageText == text)));
                     return Application.OpenForms.OfType<MessageForm>().SelectMany(f => f.Controls.Cast<Control>()).SelectMany(c => c.Controls.Cast<Control>())
                         .OfType<MessageItemControl>().Single(m => m.MessageData.MessageText == text);
                 }
+                string text = "Werkstatt ruft zurück " + Guid.NewGuid();
+                var message = new MessageObject { ID = Guid.NewGuid(), MessageType = MessageTypes.MessageInfo, Data = text };
                 System.Threading.Thread.Sleep(300);
-                var first = Push("Werkstatt ruft zurück " + Guid.NewGuid());
-                Push("Teile sind da " + Guid.NewGuid());
+                MessageItemControl first;
+                using (var client = new TcpClient("127.0.0.1", port))
+                {
+                    byte[] data = Encoding.GetEncoding("ISO-8859-1").GetBytes(JsonConvert.SerializeObject(message) + "<EOF>");
+                    client.GetStream().Write(data, 0, data.Length);
+                    first = Shown(text);
+                    // a message without an answer ends its connection
+                    client.GetStream().ReadTimeout = 2000;
+                    Assert.Equal(0, client.GetStream().Read(data, 0, data.Length));
+                }
+                // the next message rebuilds the list and disposes the old items
+                string next = "Teile sind da " + Guid.NewGuid();
+                form.ShowMessage(new MessageItemData { ID = Guid.NewGuid(), MessageType = FormMessageTypes.INFORMATION, MessageText = next, TimeStamp = DateTime.Now });
+                Shown(next);
                 Assert.True(first.IsDisposed);
                 var window = Application.OpenForms.OfType<MessageForm>().Single(f => f.Visible);
                 Assert.True(window.Visible);
