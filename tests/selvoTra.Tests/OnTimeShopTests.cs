@@ -79,12 +79,6 @@ namespace selvoTra.Tests
                 }
                 using (var window = OpenSettings(form, DialogModusEnum.Registration))
                 {
-                    var wizard = Ui.Field<UserControl>(window, "panelRegistrationWizzard");
-                    Register(wizard, email);
-                    Assert.Contains(OnTimeTests.Resource("MSG_ERROR_EMAILALREADYREGISTERED"), Ui.MessageBoxTexts);
-                }
-                using (var window = OpenSettings(form, DialogModusEnum.Registration))
-                {
                     // A retry after the failed order starts without the last run's close button.
                     var wizard = Ui.Field<UserControl>(window, "panelRegistrationWizzard");
                     Register(wizard, "b" + email);

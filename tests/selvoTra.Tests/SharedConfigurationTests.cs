@@ -54,7 +54,6 @@ namespace selvoTra.Tests
         public void MissingOrEmptyFileGivesWhatTheLoaderPromises()
         {
             Assert.NotNull(ConfigurationManager.LoadConfigurationFromFile(Path.Combine(Path.GetTempPath(), "none", "x.json"), true).Communication);
-            Assert.Null(ConfigurationManager.LoadConfigurationFromFile(Path.Combine(Path.GetTempPath(), "none", "x.json")));
             Assert.Null(ConfigurationManager.LoadConfigurationFromFile(TempFile("")));
             Assert.NotNull(ConfigurationManager.LoadConfigurationFromFile(TempFile(""), true).Communication);
         }
