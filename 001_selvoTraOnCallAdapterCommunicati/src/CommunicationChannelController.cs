@@ -191,10 +191,10 @@ namespace selvoTra.OnCall.Adapter.Communication
         public void OpenChannels()
         {
             // Nur einmal die TapiApp initialisieren, wenn auch TapiChannels in der Liste stehen
-            var tapiCounter = _commChannels.Where((l) => { return l.ChannelType.Equals(CommunicationChannelTypeEnum.TAPI); });
+            var tapiChannels = _commChannels.Where((l) => { return l.ChannelType.Equals(CommunicationChannelTypeEnum.TAPI); });
             // TapiApp is initialized only for TAPI channels, and before any channel opens,
             // because those channels depend on it.
-            if (tapiCounter?.Count() > 0)
+            if (tapiChannels.Count() > 0)
             {
                 _logger?.Debug("OpenChannels > initializing TapiApp >>>");
                 Traysoft.AddTapi.TapiApp.SerialNumber = "YOUR-ADDTAPI-SERIAL-NUMBER";

@@ -8,8 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using HNRule = selvoTra.Shared.Communication.Interfaces.IPhoneHarmonizeRule;
-
 namespace selvoTra.OnCall.Adapter.Communication
 {
     public class PhoneNumber : IPhoneNumber
@@ -77,7 +75,7 @@ namespace selvoTra.OnCall.Adapter.Communication
             // "+49...". The "0" rule then no longer matches, because the value now starts with
             // "+".
             var rules = configuration.HarmonizeRules.OrderBy(e => e.Priority);
-            foreach (HNRule rule in rules)
+            foreach (IPhoneHarmonizeRule rule in rules)
             {
                 if (!value.StartsWith(rule.Code)) continue;
 
@@ -172,9 +170,9 @@ namespace selvoTra.OnCall.Adapter.Communication
             };
         }
 
-        protected List<HNRule> GetDefaultHarmonizeRules()
+        protected List<IPhoneHarmonizeRule> GetDefaultHarmonizeRules()
         {
-            return new List<HNRule>
+            return new List<IPhoneHarmonizeRule>
             {
                 new PhoneHarmonizeRule
                 {
