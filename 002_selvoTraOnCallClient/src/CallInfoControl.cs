@@ -275,9 +275,9 @@ namespace selvoTra.OnCall.Client
                 // empty URL, ends in the catch below.
                 System.Diagnostics.Process.Start(targetUrl);
             }
-            catch (Exception eer)
+            catch (Exception ex)
             {
-                _logger?.Error(String.Format("Standardbrowser kann nicht gestartet werden. Fehler: {0} - {1}", eer.Data, eer.StackTrace));
+                _logger?.Error(String.Format("Standardbrowser kann nicht gestartet werden. Fehler: {0} - {1}", ex.Data, ex.StackTrace));
 
                 MessageBox.Show("Der Standardbrowser konnte nicht gestartet werden. Tritt dieser Fehler dauerhaft auf, wenden Sie sich bitte an Ihren Administrator.",
                     "Fehler",

@@ -77,10 +77,10 @@ namespace selvoTra.OnCall.Client
 
         #region  ::  Properties  ::
 
-        /// <per>
+        /// <summary>
         /// Servers Listener wird auf der Client IP angelegt. Die Zuordnung Client-Server kann per (eth0 IP)-IP Abgleich geschehen,
         /// allerdings muss auch gepürft werden, ob evtl mehrere Server auf gleicher IP laufen (wegen unterschiedlicher Ports).
-        /// </per>
+        /// </summary>
         private IPAddress _clientIP { get; set; }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace selvoTra.OnCall.Client
                     if (responseMessage != null)
                     {
                         // Send the response back to the server.
-                        Send(handler, string.Concat($"{JsonConvert.SerializeObject(responseMessage)}<EOF>"));
+                        Send(handler, $"{JsonConvert.SerializeObject(responseMessage)}<EOF>");
                     }
                     else
                     {

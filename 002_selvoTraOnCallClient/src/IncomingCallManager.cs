@@ -76,51 +76,51 @@ namespace selvoTra.OnCall.Client
          _activeCalls = new List<CallData>();
          _localCacheManager = new LocalCacheManager(_clientConfiguration.Communication.LocalCache);
          _commChannelController = new CommunicationChannelController();
-         foreach (ICommunicationChannelConfiguration ccc in clientConfiguration.Communication.Channels)
+         foreach (ICommunicationChannelConfiguration channelConfiguration in clientConfiguration.Communication.Channels)
          {
             // Ignored channels are skipped before the user's channel rights are checked, so they
             // are never created.
-            if (ccc.IgnoreChannel == true)
+            if (channelConfiguration.IgnoreChannel == true)
             {
-               _logger?.Info($"Channel '{ccc.ID}-{ccc.Name}' ignored");
+               _logger?.Info($"Channel '{channelConfiguration.ID}-{channelConfiguration.Name}' ignored");
                continue;
             }
 
             // A user may use a channel if they have AllChannels or if the channel's ID is in their
             // channel list.
-            if (currentUser.AllChannels || currentUser.Channels.Contains(ccc.ID))
+            if (currentUser.AllChannels || currentUser.Channels.Contains(channelConfiguration.ID))
             {
-               _logger?.Info($"Channel '{ccc.ID}-{ccc.Name}' is allowed");
-               ICommunicationChannel cc = null;
-               switch (ccc.ChannelType)
+               _logger?.Info($"Channel '{channelConfiguration.ID}-{channelConfiguration.Name}' is allowed");
+               ICommunicationChannel channel = null;
+               switch (channelConfiguration.ChannelType)
                {
                   case CommunicationChannelTypeEnum.TAPI:
                      {
-                        cc = new TapiCommunicationChannel(ccc);
+                        channel = new TapiCommunicationChannel(channelConfiguration);
                         break;
                      }
                   case CommunicationChannelTypeEnum.VOIP:
                      {
-                        cc = new SIPCommunicationChannel(ccc);
+                        channel = new SIPCommunicationChannel(channelConfiguration);
                         break;
                      }
                   // A channel with an unsupported type is only logged and is never added to the
                   // controller.
                   default:
                      {
-                        _logger?.Error($"Channel '{ccc.ID}-{ccc.Name}' has an unsupported ChannelType!");
+                        _logger?.Error($"Channel '{channelConfiguration.ID}-{channelConfiguration.Name}' has an unsupported ChannelType!");
                         break;
                      }
                }
                // Handlers are attached before the channel is handed to the controller, so no event
                // from an opened channel goes unhandled.
-               if (cc != null)
+               if (channel != null)
                {
-                  cc.OnIncomingCall += CommChannel_OnIncomingCall;
-                  cc.OnCallUpdated += CommChannel_OnCallUpdated;
-                  cc.OnChannelStateChanged += Channel_OnChannelStateChanged;
-                  cc.OnLogCallEvent += CommChannel_OnLogCallEvent;
-                  _commChannelController.AddChannel(cc);
+                  channel.OnIncomingCall += CommChannel_OnIncomingCall;
+                  channel.OnCallUpdated += CommChannel_OnCallUpdated;
+                  channel.OnChannelStateChanged += Channel_OnChannelStateChanged;
+                  channel.OnLogCallEvent += CommChannel_OnLogCallEvent;
+                  _commChannelController.AddChannel(channel);
                }
             }
          }
@@ -199,8 +199,8 @@ namespace selvoTra.OnCall.Client
          // Adding the from/to pair doubles as duplicate detection. A channel reporting the same
          // call again gets EXISTING back and stops here. The pair is recorded before the outbound
          // and internal filters below.
-         CacheReturnStateEnum crse = _localCacheManager.AddItem(e.CallFrom.Number, e.CallTo.Number);
-         if (crse == CacheReturnStateEnum.EXISTING)
+         CacheReturnStateEnum cacheState = _localCacheManager.AddItem(e.CallFrom.Number, e.CallTo.Number);
+         if (cacheState == CacheReturnStateEnum.EXISTING)
          {
             return;
          }
@@ -256,15 +256,15 @@ namespace selvoTra.OnCall.Client
          {
             // Cached caller data is keyed by the caller's parsed Value, not by the from/to pair
             // used for duplicate detection.
-            IncomingCallData i = _localCacheManager.GetCallData(callFrom.Value);
-            if (i != null)
+            IncomingCallData cachedCallData = _localCacheManager.GetCallData(callFrom.Value);
+            if (cachedCallData != null)
             {
                // On a cache hit, customer, vehicle, invoice and portal data are copied and no
                // remote query is made.
-               callData.CustomerData = i.CustomerData;
-               callData.VehicleList = i.VehicleList;
-               callData.InvoiceList = i.InvoiceList;
-               callData.PortalUrl = i.PortalUrl;
+               callData.CustomerData = cachedCallData.CustomerData;
+               callData.VehicleList = cachedCallData.VehicleList;
+               callData.InvoiceList = cachedCallData.InvoiceList;
+               callData.PortalUrl = cachedCallData.PortalUrl;
 
                OnIncomingCallDataUpdated?.Invoke(this, callData);
                _logger?.Info($"VEACT-Daten aus LocalCache verwendet <<<");
@@ -403,12 +403,12 @@ namespace selvoTra.OnCall.Client
                   {
                      // With TypeNameHandling.None, any type names in the reply are not used to
                      // choose the types that are created.
-                     IncomingCallData ii = JsonConvert.DeserializeObject<IncomingCallData>(message.Data, new JsonSerializerSettings
+                     IncomingCallData serverCallData = JsonConvert.DeserializeObject<IncomingCallData>(message.Data, new JsonSerializerSettings
                      {
                         TypeNameHandling = TypeNameHandling.None
                      });
 
-                     OnIncomingCallDataUpdated?.Invoke(this, ii);
+                     OnIncomingCallDataUpdated?.Invoke(this, serverCallData);
                      _logger?.Info($"VEACT-Daten beim lokalen Server angefragt <<<");
                      return;
                   };
@@ -454,18 +454,18 @@ namespace selvoTra.OnCall.Client
       {
          CommChannelStatusResult result = new CommChannelStatusResult();
 
-         foreach (ICommunicationChannel cc in _commChannelController.GetChannels())
+         foreach (ICommunicationChannel channel in _commChannelController.GetChannels())
          {
-            ChannelInfoData i = new ChannelInfoData
+            ChannelInfoData channelInfo = new ChannelInfoData
             {
-               ChannelType = cc.ChannelType,
-               ChannelID = cc.ID,
-               ChannelName = cc.Name,
-               ChannelStatus = cc.ChannelStatus,
+               ChannelType = channel.ChannelType,
+               ChannelID = channel.ID,
+               ChannelName = channel.Name,
+               ChannelStatus = channel.ChannelStatus,
             };
-            result.AllChannels.Add(i);
+            result.AllChannels.Add(channelInfo);
 
-            switch (i.ChannelStatus)
+            switch (channelInfo.ChannelStatus)
             {
                case ChannelStatusEnum.Initialized:
                case ChannelStatusEnum.Opening:
@@ -475,7 +475,7 @@ namespace selvoTra.OnCall.Client
                case ChannelStatusEnum.CallConnected:
                case ChannelStatusEnum.WaitingRegistration:
                   {
-                     result.ActiveChannels.Add(i);
+                     result.ActiveChannels.Add(channelInfo);
                      break;
                   }
                case ChannelStatusEnum.Undefined:
@@ -486,7 +486,7 @@ namespace selvoTra.OnCall.Client
                case ChannelStatusEnum.FailureRegistration:
                default:
                   {
-                     result.InactiveChannels.Add(i);
+                     result.InactiveChannels.Add(channelInfo);
                      break;
                   }
             }
@@ -502,12 +502,12 @@ namespace selvoTra.OnCall.Client
       [Obsolete("Bitte auf GetChannelsInfo umstellen")]
       public List<ChannelInfoData> GetActiveChannels()
       {
-         List<ChannelInfoData> l0 = _commChannelController.GetChannelInfo();
-         List<ChannelInfoData> l1 = new List<ChannelInfoData>();
+         List<ChannelInfoData> channelInfos = _commChannelController.GetChannelInfo();
+         List<ChannelInfoData> activeChannels = new List<ChannelInfoData>();
 
-         foreach (ChannelInfoData cid in l0)
+         foreach (ChannelInfoData channelInfo in channelInfos)
          {
-            switch (cid.ChannelStatus)
+            switch (channelInfo.ChannelStatus)
             {
                case ChannelStatusEnum.Initialized:
                case ChannelStatusEnum.Opening:
@@ -517,7 +517,7 @@ namespace selvoTra.OnCall.Client
                case ChannelStatusEnum.CallConnected:
                case ChannelStatusEnum.WaitingRegistration:
                   {
-                     l1.Add(cid);
+                     activeChannels.Add(channelInfo);
                      continue;
                   }
                case ChannelStatusEnum.Undefined:
@@ -533,7 +533,7 @@ namespace selvoTra.OnCall.Client
             }
          }
 
-         return l1;
+         return activeChannels;
       }
 
       /// <summary>
@@ -542,12 +542,12 @@ namespace selvoTra.OnCall.Client
       [Obsolete("Bitte auf GetChannelsInfo umstellen")]
       public List<ChannelInfoData> GetInactiveChannels()
       {
-         List<ChannelInfoData> l0 = _commChannelController.GetChannelInfo();
-         List<ChannelInfoData> l1 = new List<ChannelInfoData>();
+         List<ChannelInfoData> channelInfos = _commChannelController.GetChannelInfo();
+         List<ChannelInfoData> inactiveChannels = new List<ChannelInfoData>();
 
-         foreach (ChannelInfoData cid in l0)
+         foreach (ChannelInfoData channelInfo in channelInfos)
          {
-            switch (cid.ChannelStatus)
+            switch (channelInfo.ChannelStatus)
             {
                case ChannelStatusEnum.Initialized:
                case ChannelStatusEnum.Opening:
@@ -567,16 +567,16 @@ namespace selvoTra.OnCall.Client
                case ChannelStatusEnum.FailureRegistration:
                default:
                   {
-                     l1.Add(cid);
+                     inactiveChannels.Add(channelInfo);
                      continue;
                   }
             }
          }
 
-         return l1;
+         return inactiveChannels;
       }
 
-      public List<ChannelInfoData> GetCannelsInformation()
+      public List<ChannelInfoData> GetChannelsInformation()
       {
          return _commChannelController.GetChannelInfo();
       }

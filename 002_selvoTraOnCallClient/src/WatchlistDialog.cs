@@ -36,7 +36,7 @@ namespace selvoTra.OnCall.Client
                                : itemData.CustomerData.FirstName + " " + itemData.CustomerData.LastName;
             var item = new RoundLabel
                            {
-                               _BackColor = Color.BurlyWood,
+                               TagColor = Color.BurlyWood,
                                Padding = new Padding(3),
                                Margin = new Padding(2),
                                Text = "  " + itemText + "  ",

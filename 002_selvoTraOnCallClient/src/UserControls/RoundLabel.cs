@@ -5,17 +5,17 @@ using System.Windows.Forms;
 namespace selvoTra.OnCall.Client.UserControls
 {
     /// <summary>
-    /// A label drawn as a rounded tag in _BackColor.
+    /// A label drawn as a rounded tag in TagColor.
     /// </summary>
     public class RoundLabel : Label
     {
-        public Color _BackColor { get; set; } = Color.BurlyWood;
+        public Color TagColor { get; set; } = Color.BurlyWood;
 
         protected override void OnPaint(PaintEventArgs e)
         {
             int radius = Height / 2;
             using (var path = new GraphicsPath())
-            using (var brush = new SolidBrush(_BackColor))
+            using (var brush = new SolidBrush(TagColor))
             {
                 path.AddArc(0, 0, radius * 2, Height - 1, 90, 180);
                 path.AddArc(Width - radius * 2 - 1, 0, radius * 2, Height - 1, 270, 180);
