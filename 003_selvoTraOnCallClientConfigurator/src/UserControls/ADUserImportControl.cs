@@ -109,7 +109,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
                 foreach (SearchResult item in results)
                 {
                     string upn = string.Empty;
-                    string dn = string.Empty;
+                    string displayName = string.Empty;
                     string lastname = string.Empty;
                     string firstname = string.Empty;
 
@@ -122,7 +122,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 
                     if (item.Properties.Contains("displayname"))
                     {
-                        dn = item.Properties["displayname"][0].ToString();
+                        displayName = item.Properties["displayname"][0].ToString();
                     }
 
                     if (item.Properties.Contains("sn"))
@@ -145,7 +145,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
                     {
                         AccountName = string.Format("{0}", account),
                         UserPrincipalName = upn,
-                        DisplayName = dn,
+                        DisplayName = displayName,
                         LastName = lastname,
                         FirstName = firstname
                     };
