@@ -10,11 +10,11 @@ namespace selvoTra.OnTime
 {
     public static class ClipboardManager
     {
-        public static void SetText(string pText)
+        public static void SetText(string text)
         {
             // Clipboard access needs a single-threaded apartment, so the call runs on its own STA
             // thread, and Join blocks until it is done.
-            Thread thread = new Thread(() => Clipboard.SetText(pText));
+            Thread thread = new Thread(() => Clipboard.SetText(text));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
@@ -72,10 +72,10 @@ namespace selvoTra.OnTime
                     isValid = !string.IsNullOrEmpty(textfield.Text);
                     break;
                 case ValidateTypeEnum.IsNumberOrEmpty:
-                    isValid = string.IsNullOrEmpty(textfield.Text) || Int32.TryParse(textfield.Text, out var dummy1);
+                    isValid = string.IsNullOrEmpty(textfield.Text) || Int32.TryParse(textfield.Text, out _);
                     break;
                 case ValidateTypeEnum.IsNumberNotEmpty:
-                    isValid = !string.IsNullOrEmpty(textfield.Text) && Int32.TryParse(textfield.Text, out var dummy2);
+                    isValid = !string.IsNullOrEmpty(textfield.Text) && Int32.TryParse(textfield.Text, out _);
                     break;
                 case ValidateTypeEnum.IsEmail:
                     isValid = !string.IsNullOrEmpty(textfield.Text) && 

@@ -92,7 +92,7 @@ namespace selvoTra.OnTime
         /// </summary>
         protected void CheckPhoneNumber(String value)
         {
-            String formattedNumber = ParentMainForm.ServiceManager.ValidateNumberAsync(value.Trim());
+            String formattedNumber = ParentMainForm.ServiceManager.ValidateNumber(value.Trim());
             txReceipient.Text = String.IsNullOrEmpty(formattedNumber) ? value.Trim() : formattedNumber;
             bool valid = !String.IsNullOrEmpty(formattedNumber);
             txReceipient.ForeColor = SystemColors.ControlText;

@@ -157,11 +157,10 @@ namespace selvoTra.OnTime.Communication
         }
 
         /// <summary>
-        /// Runs synchronously despite the name. Returns the national form of the number only when
-        /// the service reports success; otherwise, or on any error, it returns null, so callers
-        /// must test for null.
+        /// Returns the national form of the number only when the service reports success;
+        /// otherwise, or on any error, it returns null, so callers must test for null.
         /// </summary>
-        public string ValidateNumberAsync(string number)
+        public string ValidateNumber(string number)
         {
             string result = null;
 
@@ -179,11 +178,11 @@ namespace selvoTra.OnTime.Communication
             {
                 var client = new JsonServiceClient(DataServiceManager.URL);
 
-                var result1 = client.Post<DataServiceMessage>(requestData);
-                if (result1.MessageType == DataServiceMessageTypes.OnTimeValidateNumberResponse)
+                var response = client.Post<DataServiceMessage>(requestData);
+                if (response.MessageType == DataServiceMessageTypes.OnTimeValidateNumberResponse)
                 {
                     var responseData = JsonConvert.
-                        DeserializeObject<OnTimeNumberValidationResponse>(result1.Data);
+                        DeserializeObject<OnTimeNumberValidationResponse>(response.Data);
                     if (responseData.ReturnState == MessageServiceStatusEnum.ServiceSucceeded)
                     {
                         result = responseData.NumberNational;

@@ -31,7 +31,7 @@ namespace selvoTra.OnTime.Registration
         /// <summary>
         /// The registration initiator sent with every request; the value is fixed in this class.
         /// </summary>
-        private Guid _registrationInitiatorId = Guid.Parse("00000000-0000-0000-0000-000000000000");
+        private Guid _registrationInitiatorId = Guid.Empty;
 
         public RegistrationManager(DataServiceManager serverManager)
         {
