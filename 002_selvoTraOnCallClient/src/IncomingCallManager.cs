@@ -135,7 +135,7 @@ namespace selvoTra.OnCall.Client
          VeactVerifyAccountResult accountResult = _veactAdapter.VerifyAccountData();
          if(accountResult.CheckAccountResult == false)
          {
-            _logger?.Warn($"VeactAdpater.VerifyAccount liefert false. Adapter.Codes: {_veactAdapter.Errors.GetCodeListAsString(",")} | Token.Codes: {_veactAdapter.TokenErrors.GetCodeListAsString(",")}");
+            _logger?.Warn($"VeactAdapter.VerifyAccount liefert false. Adapter.Codes: {_veactAdapter.Errors.GetCodeListAsString(",")} | Token.Codes: {_veactAdapter.TokenErrors.GetCodeListAsString(",")}");
             OnVeactError?.Invoke(this, $"Der Veact-Account kann nicht verifiziert werden.");
          }
       }
@@ -581,7 +581,7 @@ namespace selvoTra.OnCall.Client
          return _commChannelController.GetChannelInfo();
       }
 
-      public ApdaterStatus VeactStatus => _veactAdapter.Status;
+      public AdapterStatus VeactStatus => _veactAdapter.Status;
       public string VeactErrorList => _veactAdapter.Errors.GetCodeListAsString(",");
 
       /// <summary>

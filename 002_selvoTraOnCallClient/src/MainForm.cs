@@ -104,7 +104,7 @@ namespace selvoTra.OnCall.Client
             IncomingCallManager.OnCallUpdated += (s, data) => OnUiThread(() => _popup.HandleCall(data));
             IncomingCallManager.OnVeactError += (s, text) => ShowWarning(text);
             IncomingCallManager.OnCallProxyError += (s, text) => ShowWarning(text);
-            if (IncomingCallManager.VeactStatus == ApdaterStatus.ERROR)
+            if (IncomingCallManager.VeactStatus == AdapterStatus.ERROR)
             {
                 ShowWarning($"Der Veact-Account kann nicht verifiziert werden. Fehlercodes: {IncomingCallManager.VeactErrorList}");
             }

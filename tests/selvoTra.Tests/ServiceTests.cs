@@ -71,12 +71,12 @@ namespace selvoTra.Tests
             Assert.Equal(RequestResultStatus.AccessDenied, proxy.RequestCustomerData(new ProxyDataRequest { OnCallID = "4711:x", CallFrom = "+4930123456" }).Status);
             Assert.True(proxy.SendErrorReport(new ClientErrorRequest { ID = "report-1", ErrorCodes = new System.Collections.Generic.List<int> { 1012 } }));
             Assert.Contains("report-1", File.ReadAllText(Path.Combine(StandIns.StateDirectory, "errorreports.jsonl")));
-            Assert.True(proxy.CheckServerAcccessibility().Success);
+            Assert.True(proxy.CheckServerAccessibility().Success);
 
             var nobody = new OnCallProxyAdapter("http://127.0.0.1:" + ClientTests.FreePort());
             Assert.Equal(VerifyResultStatus.ERROR, nobody.VerifyAccount("4711", "DEMO-LICENSE"));
             Assert.Equal(RequestResultStatus.RequestFailed, nobody.RequestCustomerData(new ProxyDataRequest()).Status);
-            Assert.False(nobody.CheckServerAcccessibility().Success);
+            Assert.False(nobody.CheckServerAccessibility().Success);
         }
 
         [Fact]
@@ -84,10 +84,10 @@ namespace selvoTra.Tests
         {
             var veact = new VeactAdapter { VeactClientID = "oncall-demo.ORG1", VeactClientSecret = "demo-secret", VeactOrganizationID = "ORG1" };
             Assert.True(veact.VerifyAccountData().CheckAccountResult);
-            Assert.Equal(ApdaterStatus.ACTIVE, veact.Status);
+            Assert.Equal(AdapterStatus.ACTIVE, veact.Status);
             Assert.True(veact.CheckDatahubAccessability().Success);
             Assert.True(veact.CheckAccountServerAccessability().Success);
-            Assert.Equal(ApdaterStatus.ACTIVE, veact.Status);
+            Assert.Equal(AdapterStatus.ACTIVE, veact.Status);
 
             var wrong = new VeactAdapter { VeactClientID = "oncall-demo.ORG1", VeactClientSecret = "guessed", VeactOrganizationID = "ORG1" };
             Assert.False(wrong.VerifyAccountData().CheckAccountResult);

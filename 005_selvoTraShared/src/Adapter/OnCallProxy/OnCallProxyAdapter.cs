@@ -206,7 +206,7 @@ namespace selvoTra.Shared.Adapter.OnCallProxy
         /// Uses a tighter 2500 ms timeout; a reply of the wrong type counts as failure with the
         /// elapsed time kept.
         /// </summary>
-        public CheckServerAccessabilityResult CheckServerAcccessibility()
+        public CheckServerAccessabilityResult CheckServerAccessibility()
         {
             var timer = new System.Diagnostics.Stopwatch();
             DataServiceMessage request = new DataServiceMessage()

@@ -55,7 +55,7 @@ namespace selvoTra.Shared.Adapter.Veact
         /// ACTIVE needs a token with no error codes and a positive lifetime; a token without error
         /// but with ExpiresIn of 0 counts as NOTAUTHORIZED.
         /// </summary>
-        public ApdaterStatus Status
+        public AdapterStatus Status
         {
             get
             {
@@ -63,14 +63,14 @@ namespace selvoTra.Shared.Adapter.Veact
                 {
                     if (this._currentToken.ExpiresIn > 0)
                     {
-                        return ApdaterStatus.ACTIVE;
+                        return AdapterStatus.ACTIVE;
                     }
-                    return ApdaterStatus.NOTAUTHORIZED;
+                    return AdapterStatus.NOTAUTHORIZED;
                 }
                 // Reading this property on the error path replaces Errors with the token's error
                 // list when a token exists.
                 this.Errors = this._currentToken?.Errors ?? this.Errors;
-                return ApdaterStatus.ERROR;
+                return AdapterStatus.ERROR;
             }
         }
 

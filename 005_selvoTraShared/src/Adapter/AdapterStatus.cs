@@ -3,7 +3,7 @@ namespace selvoTra.Shared.Adapter
     /// <summary>
     /// 90 and above are failure states.
     /// </summary>
-    public enum ApdaterStatus
+    public enum AdapterStatus
     {
         UNDEFINED = 0,
         ACTIVE = 10,
