@@ -113,14 +113,14 @@ namespace selvoTra.OnTime
         protected void SetCloseTimer()
         {
             _closeTimer?.Dispose();
-            System.Timers.Timer timer = _closeTimer = new System.Timers.Timer()
+            _closeTimer = new System.Timers.Timer()
             {
                 Interval = ParentMainForm.ConfigManager.Settings.PopupTimeout * 1000,
                 AutoReset = false,
                 Enabled = true
             };
 
-            timer.Elapsed += new ElapsedEventHandler((sender, e) =>
+            _closeTimer.Elapsed += new ElapsedEventHandler((sender, e) =>
             {
                 if (InvokeRequired)
                 {

@@ -223,9 +223,9 @@ namespace selvoTra.OnTime.Registration
             this.lbConfirmationMail.ImageKey = "PROGRESS";
             string email = this.linkSendWelcomeMail.Tag?.ToString();
 
-            RegistrationManager rm =  new RegistrationManager( new DataServiceManager() );
+            RegistrationManager registrationManager = new RegistrationManager( new DataServiceManager() );
             // On failure only the icon changes and no message is shown.
-            if( rm.RequestWelcomeMail( email ) )
+            if( registrationManager.RequestWelcomeMail( email ) )
             {
                 MessageBox.Show( Resources.MSG_INFO_WELCOMEMAILSENT, Resources.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Information );
                 this.lbConfirmationMail.ImageKey = "OK";
