@@ -381,7 +381,7 @@ namespace selvoTra.OnCall.Client
             {
 
                 case CallStatusTypeEnum.RINGING:
-                    SetTimer(Convert.ToInt32(Configuration?.Timeouts?.TimeOut ?? 45));
+                    SetTimer(Configuration?.Timeouts?.TimeOut ?? 45);
                     break;
 
                 // Connected and Disconnected share the same timeout, 10 seconds by default.

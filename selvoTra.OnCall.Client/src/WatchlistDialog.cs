@@ -148,13 +148,13 @@ namespace selvoTra.OnCall.Client
             Clipboard.SetText(item.Value);
             // The timer acts once: its first tick, 600 ms after the copy, disables it and restores
             // the normal row colour.
-            var dummyTimer = new Timer();
-            dummyTimer.Interval = 600;
-            dummyTimer.Enabled = true;
-            dummyTimer.Tick += (o, args) =>
+            var highlightTimer = new Timer();
+            highlightTimer.Interval = 600;
+            highlightTimer.Enabled = true;
+            highlightTimer.Tick += (o, args) =>
                                    {
-                                       dummyTimer.Enabled = false;
-                                       dummyTimer.Dispose();
+                                       highlightTimer.Enabled = false;
+                                       highlightTimer.Dispose();
                                        item.BackColor = SystemColors.Control;
                                    };
         }
