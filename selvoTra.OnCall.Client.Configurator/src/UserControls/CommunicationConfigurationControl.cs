@@ -288,11 +288,11 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			// so ClearFields, which selects it, does not suggest an ID.
 			if (!String.IsNullOrEmpty(cmbChannelType.Text) && !cmbChannelType.Text.Equals("-bitte wählen-"))
 			{
-				var ID = _channelList.OrderByDescending(c => c.ID).FirstOrDefault()?.ID ?? 0;
+				var lastID = _channelList.OrderByDescending(c => c.ID).FirstOrDefault()?.ID ?? 0;
 				// Proposes the next free ID as one above the highest in use, e.g. IDs 1, 2 and 5
 				// give 6, and 1 on an empty list. A loaded channel keeps its stored ID.
 				if (_currentChannelID == 0)
-					txID.Text = (++ID).ToString();
+					txID.Text = (++lastID).ToString();
 
 				switch (cmbChannelType.Text.ToUpper())
 				{
@@ -325,15 +325,15 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 				// style, and no underline would show.
 				listItem.UseItemStyleForSubItems = false;
 
-				int ID = int.Parse(lv.SelectedItems[0].Tag.ToString());
-				ICommunicationChannelConfiguration channel = _channelList.FirstOrDefault(c => c.ID.Equals(ID));
+				int channelID = int.Parse(lv.SelectedItems[0].Tag.ToString());
+				ICommunicationChannelConfiguration channel = _channelList.FirstOrDefault(c => c.ID.Equals(channelID));
 				if (channel != null)
 				{
 					// One-shot timer: the tick disables itself, so the remove label appears once,
 					// 200 ms after selection. Because the label comes after the tick, the click
 					// that selects a row finds no label and cannot remove it.
-					var t = new Timer() { Enabled = true, Interval = 200 };
-					t.Tick += new EventHandler((object o, EventArgs args) =>
+					var removeLabelTimer = new Timer() { Enabled = true, Interval = 200 };
+					removeLabelTimer.Tick += new EventHandler((object o, EventArgs args) =>
 					{
 						(o as Timer).Enabled = false;
 						(o as Timer).Dispose();
@@ -369,12 +369,12 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			// Imported lines take IDs after the current highest, e.g. highest 4 and three lines
 			// give 5, 6 and 7. Each import appends all lines again without matching them against
 			// existing entries.
-			var ID = (_channelList.OrderByDescending(c => c.ID).FirstOrDefault()?.ID ?? 0);
+			var lastID = (_channelList.OrderByDescending(c => c.ID).FirstOrDefault()?.ID ?? 0);
 			foreach (selvoTra.Shared.Communication.Interfaces.ICommunicationChannel channel in lines)
 			{
 				_channelList.Add(new CommunicationChannelConfiguration()
 				{
-					ID = ++ID,
+					ID = ++lastID,
 					ChannelType = channel.ChannelType,
 					Name = channel.Name,
 					Title = channel.Title,
@@ -454,8 +454,8 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
 			Rectangle cellBounds = item.SubItems[6].Bounds;
 			if (e.X < cellBounds.Left || e.X > cellBounds.Right || e.Y < cellBounds.Top || e.Y > cellBounds.Bottom)
 				return; //Not in cell
-			int ID = int.Parse(item.Tag.ToString());
-			ICommunicationChannelConfiguration channel = _channelList.FirstOrDefault(c => c.ID.Equals(ID));
+			int channelID = int.Parse(item.Tag.ToString());
+			ICommunicationChannelConfiguration channel = _channelList.FirstOrDefault(c => c.ID.Equals(channelID));
 			if (MessageBox.Show(String.Format(Resources.MSG_QUEST_REMOVELINE, channel.Title), Resources.APPNAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 				return; //Not confirmed
 			_channelListModified = true;

@@ -36,7 +36,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
         /// </summary>
         protected List<UserConfiguration> _userList { get; set; }
         public UsersConfiguration UserConfiguration { get; set; }
-        protected List<ICommunicationChannelConfiguration> _channelConfiguration { get; set; }
+        protected List<ICommunicationChannelConfiguration> _channelConfigurations { get; set; }
         /// <summary>
         /// Set by a saved or imported user, cleared when the list is loaded or stored.
         /// </summary>
@@ -47,12 +47,12 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
         /// </summary>
         public List<ICommunicationChannelConfiguration> ChannelsConfiguration
         {
-            get { return _channelConfiguration; }
+            get { return _channelConfigurations; }
             set
             {
                 // Setting the channels redraws the channel list; Initialize writes the backing
                 // field directly and redraws itself.
-                _channelConfiguration = value;
+                _channelConfigurations = value;
                 RefreshChannelList();
             }
         }
@@ -82,7 +82,7 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
             _userListModified = false;
             UserConfiguration = configuration.Users;
             _userList = configuration.Users.UserList;
-            _channelConfiguration = configuration.Communication.Channels;
+            _channelConfigurations = configuration.Communication.Channels;
 
             RefreshUserList();
             RefreshChannelList();
@@ -229,12 +229,12 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
         {
             lvChannels.Items.Clear();
 
-            if (_channelConfiguration == null)
+            if (_channelConfigurations == null)
                 return;
 
             // Sorted by extension for display; the Tag keeps the channel ID that
             // GetSelectedChannels and LoadFieldData read back.
-            foreach (var channelConfiguration in _channelConfiguration.OrderBy(c => c.Extension))
+            foreach (var channelConfiguration in _channelConfigurations.OrderBy(c => c.Extension))
             {
                 var name = channelConfiguration.Extension + " - " + channelConfiguration.Name + " (" +
                            ChannelTypeHelper.DisplayName(channelConfiguration.ChannelType) + ")";
@@ -254,11 +254,11 @@ namespace selvoTra.OnCall.Client.Configurator.UserControls
         {
             var channelNames = string.Empty;
 
-            // Needs _channelConfiguration to be set. IDs without a matching channel are left out
+            // Needs _channelConfigurations to be set. IDs without a matching channel are left out
             // of the text but stay in the user's list.
             foreach (var itemId in channelList)
             {
-                var channel = _channelConfiguration.FirstOrDefault(c => c.ID.Equals(itemId));
+                var channel = _channelConfigurations.FirstOrDefault(c => c.ID.Equals(itemId));
                 if (channel != null)
                     channelNames = channelNames + ", " + channel.Extension + "-" + channel.Name + " (" +
                                    ChannelTypeHelper.DisplayName(channel.ChannelType) + ")";
