@@ -36,9 +36,9 @@ namespace selvoTra.Shared.Helper
         /// <summary>
         /// The receiver is ignored here too; the parsed object comes only from the JSON text.
         /// </summary>
-        public static Vehicle FromJSON(this Vehicle vehicle, string jsoncData)
+        public static Vehicle FromJSON(this Vehicle vehicle, string jsonData)
         {
-            return JsonConvert.DeserializeObject<Vehicle>(jsoncData);
+            return JsonConvert.DeserializeObject<Vehicle>(jsonData);
         }
 
         /// <summary>
